@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace TarotCard.Interfaces
+{
+    public class IEntryCustom : Entry
+    {
+    }
+}

@@ -1,0 +1,49 @@
+namespace TarotCard.Models
+{
+    public class LoginModel
+    {
+        public static int InsertUserLoginInfo()
+        {
+            string query = @"INSERT INTO userLoginDetails(name,emailId,active)VALUES(@Name,@EmailId,@Active);";
+
+            object[] objects = { Classes.Globals.LoginModel.Name, Classes.Globals.LoginModel.EmailId, Classes.Globals.LoginModel.Active };
+
+            int id = Classes.Globals.SQLiteConnection.Execute(query, objects);
+
+            return id;
+        }
+
+        public static int UpdateUserLoginInfo()
+        {
+            string query = null;
+
+            query = "UPDATE UserLoginDetails SET name=@Name, emailId=@EmailId, active=@Active";
+
+            object[] objects = { Classes.Globals.LoginModel.Name, Classes.Globals.LoginModel.EmailId, Classes.Globals.LoginModel.Active };
+
+            int id = Classes.Globals.SQLiteConnection.Execute(query, objects);
+
+            return id;
+        }
+
+        public static Login GetUserLoginInfo()
+        {
+            string query = "SELECT * FROM userLoginDetails";
+
+            Login login = Classes.Globals.SQLiteConnection.FindWithQuery<Login>(query, new object[] { });
+
+            return login;
+        }
+        public class Login
+        {
+            public int Id { get; set; }
+
+            public string Name { get; set; }
+
+            public string EmailId { get; set; }
+
+            public bool Active { get; set; }
+
+        }
+    }
+}

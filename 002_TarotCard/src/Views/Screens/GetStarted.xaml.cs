@@ -1,0 +1,32 @@
+using System;
+using TarotCard.Classes;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace TarotCard.Views.Screens
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class GetStarted : ContentPage
+    {
+        public GetStarted()
+        {
+            InitializeComponent();
+            GetStartedBtn.Text = Globals.InterfaceLangModel.Horoscope.P1.GetStarted;
+        }
+        async void GetStart_Clicked(object sender, EventArgs e)
+        {
+            Xamarin.Forms.Button frame = (Xamarin.Forms.Button)sender;
+            await frame.ScaleTo(0.9, 50);
+            await frame.ScaleTo(1, 50);
+            await this.Navigation.PushAsync(new SelectCardType());
+            this.Navigation.RemovePage(this);
+        }
+        async void TapGestureRecognizer_GetStarted(object sender, EventArgs e)
+        {
+            FFImageLoading.Forms.CachedImage frame = (FFImageLoading.Forms.CachedImage)sender;
+            await frame.ScaleTo(0.9, 50);
+            await frame.ScaleTo(1, 50);
+            await Xamarin.Essentials.Browser.OpenAsync("https://play.google.com/store/apps/developer?id=Example+App+Studio", Xamarin.Essentials.BrowserLaunchMode.SystemPreferred);
+        }
+    }
+}
