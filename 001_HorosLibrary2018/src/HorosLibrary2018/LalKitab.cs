@@ -1,8 +1,7 @@
 using System;
 using Calculation = Calculator202x.Calculator.Calculation;
-using HoroCalc202x.CalcManager;
+using static HoroCalc202x.CalcManager;
 using static HoroCalc202x.Functions;
-using HoroFunctions;
 
 public class LalKitab
 {
@@ -198,7 +197,7 @@ public class LalKitab
             if (plhouse == House.H3 & !IsHouseEmpty(House.H11))
                 IsSupu = false;
             if (plhouse == House.H10 & !IsHouseEmpty(House.H2))
-                IsSupu = true;
+                IsSupu = false;
             if ((plhouse == House.H2 | plhouse == House.H8) & IsPlanetInPakkaHouse(PlanetEnu.Moon, Basics.GetPlanetHouse(PlanetEnu.Moon)))
                 IsSupu = false;
             if (plhouse == House.H11 & !IsHouseEmpty(House.H3))
