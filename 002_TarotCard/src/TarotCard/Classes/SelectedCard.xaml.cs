@@ -1,7 +1,7 @@
 using FFImageLoading.Forms;
 using HoroCalc202x;
 using TarotCard.Classes;
-using TarotCard.Models.LalKitabKundaliManager;
+using static TarotCard.Models.LalKitabKundaliManager;
 using Plugin.SimpleAudioPlayer;
 using System;
 using System.Threading.Tasks;

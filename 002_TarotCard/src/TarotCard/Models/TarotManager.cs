@@ -5,7 +5,6 @@ using System.ComponentModel;
 using HoroCalc202x;
 using SQLite;
 using TarotCard.Classes;
-using TarotCard.Screens;
 using Xamarin.Forms;
 
 namespace TarotCard.Models

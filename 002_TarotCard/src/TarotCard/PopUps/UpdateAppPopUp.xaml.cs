@@ -4,7 +4,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.Threading.Tasks;
-using TarotCard.Classes.Globals;
+using static TarotCard.Classes.Globals;
 
 namespace TarotCard.PopUps
 {

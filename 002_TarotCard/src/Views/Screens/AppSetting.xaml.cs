@@ -1,8 +1,9 @@
 using System;
 using System.Threading.Tasks;
 using TarotCard.Classes;
-using TarotCard.Classes.Globals;
-using TarotCard.Models;
+using static TarotCard.Classes.Globals;
+using SettingManager = TarotCard.Models.SettingManager;
+using LalKitabKundaliManager = TarotCard.Models.LalKitabKundaliManager;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

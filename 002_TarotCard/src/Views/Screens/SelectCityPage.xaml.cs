@@ -7,9 +7,6 @@ using TarotCard.Models;
 using System.Threading.Tasks;
 using System.Net.Http;
 
-using TarotCard.Models.Horo_Sub_Payload;
-using TarotCard.Classes.DB;
-using TarotCard.Classes.Controllers;
 
 namespace TarotCard.Views.Screens
 {

@@ -5,7 +5,7 @@ using Rg.Plugins.Popup.Services;
 using TarotCard.Apis;
 using TarotCard.Classes;
 using TarotCard.Models.AstroAPIModel;
-using TarotCard.Models.UserLoginInfoModel;
+using static TarotCard.Models.UserLoginInfoModel;
 using TarotCard.Views.PopUps;
 using Xamarin.Essentials;
 using Xamarin.Forms;

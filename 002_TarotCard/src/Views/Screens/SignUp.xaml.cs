@@ -8,8 +8,8 @@ using TarotCard.Apis;
 using TarotCard.Classes;
 using TarotCard.Models;
 using TarotCard.Models.AstroAPIModel;
-using TarotCard.Models.LoginModel;
-using TarotCard.Models.UserLoginInfoModel;
+using static TarotCard.Models.LoginModel;
+using static TarotCard.Models.UserLoginInfoModel;
 using TarotCard.Views.Forms;
 using TarotCard.Views.PopUps;
 using Xamarin.Essentials;
@@ -71,7 +71,7 @@ namespace TarotCard.Views.Screens
 
                 userLoginInfo.Name = name.Trim();
                 userLoginInfo.EmailId = email.Trim();
-                userLoginInfo.Password = Encryption.Encrypt(pass.Trim(), "ENCRYPTION_KEY_PLACEHOLDER");
+                userLoginInfo.Password = Encryption.Encrypt(pass.Trim(), "Sorry, can't share the password");
                 userLoginInfo.Platform = AuthPlatform.Email;
 
                 if (await SignUpStep1(userLoginInfo))
@@ -127,7 +127,7 @@ namespace TarotCard.Views.Screens
             if (EmailId != null && verified == true)
             {
 
-                Globals.LoginModel = new Login();
+                Globals.LoginModel = new LoginModel.Login();
                 Globals.LoginModel.Name = userLoginModel.Data.Name;
                 Globals.LoginModel.EmailId = userLoginModel.Data.Email;
                 Globals.LoginModel.Active = true;

@@ -21,12 +21,14 @@ namespace TarotCard.Views.Screens
         public UserDetailsPage()
         {
             InitializeComponent();
+            SetListTemplates();
             LoadInterface();
         }
 
         public UserDetailsPage(UserData userData)
         {
             InitializeComponent();
+            SetListTemplates();
             LoadInterface();
             UserData = userData;
         }

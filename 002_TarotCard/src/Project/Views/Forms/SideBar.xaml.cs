@@ -101,7 +101,30 @@ namespace TarotCard.Views.Forms
                 Icon = "SideBarLogOut.png",
             };
 
+            MasterPageItem item11 = new MasterPageItem
+            {
+                id = 2,
+                Title = Globals.InterfaceLangModel.Horoscope.P1.Settings,
+                Icon = "SideBarSetting.png",
+            };
+
+            MasterPageItem item12 = new MasterPageItem
+            {
+                id = 12,
+                Title = Globals.InterfaceLangModel.Horoscope.P1.YourDetails,
+                Icon = "SideBarUser.png",
+            };
+
+            MasterPageItem item13 = new MasterPageItem
+            {
+                id = 13,
+                Title = Globals.InterfaceLangModel.Horoscope.P1.Login,
+                Icon = "SideBarLogOut.png",
+            };
+
             this._menuList.Add(item1);
+            this._menuList.Add(item12);
+            this._menuList.Add(item11);
             this._menuList.Add(item2);
             this._menuList.Add(item3);
             this._menuList.Add(item4);
@@ -110,6 +133,7 @@ namespace TarotCard.Views.Forms
             this._menuList.Add(item7);
             this._menuList.Add(item8);
             this._menuList.Add(item9);
+            this._menuList.Add(Globals.LoginModel.Active ? item10 : item13);
             navigationDrawerList.ItemsSource = this._menuList;
 
 
@@ -157,6 +181,15 @@ namespace TarotCard.Views.Forms
                     {
                         Detail = new NavigationPage(new GetStarted());
                     }
+                    break;
+                case 2:
+                    await (Detail as NavigationPage).PushAsync(new AppSetting());
+                    break;
+                case 12:
+                    await (Detail as NavigationPage).PushAsync(new UserDetailsPage());
+                    break;
+                case 13:
+                    Login_Clicked(sender, e);
                     break;
                 case 3:
                     ChooseLanguage newchooseLanguage = new ChooseLanguage(false);

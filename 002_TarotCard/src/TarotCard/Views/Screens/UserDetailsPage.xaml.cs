@@ -1,12 +1,7 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using TarotCard.Models;
-using TarotCard.Resx;
 using TarotCard.Views.Screens;
-using TarotCard.Views.BaseClass;
-using TarotCard.Extensions;
-using TarotCard.ViewModels;
-using static TarotCard.ViewModels.ViewModelBase;
 using Xamarin.Essentials;
 using TarotCard.Interfaces;
 using System.Net.Http;

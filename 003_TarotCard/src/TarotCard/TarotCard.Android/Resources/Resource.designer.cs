@@ -6,7 +6,6 @@ namespace TarotCard.Droid {
     /// <summary>
     ///  Contains all resources embedded within this assembly.
     ///</summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "12.3.0.26")]
     public partial class Resource {
         
         static Resource() {
