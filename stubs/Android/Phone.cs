@@ -162,7 +162,12 @@ namespace Android.Emulator
             if (element is VisualElement visual && !visual.IsVisible) return;
             enabled &= !(element is VisualElement v2) || v2.IsEnabled;
             var view = element as View;
-            switch (element)
+            if (view != null && Tappable(view) && !(view is Button))
+            {
+                Line(enabled ? $"[{Number(_ => Tap(view))}] {Texts(element)}" : Texts(element));
+                quiet = true;
+            }
+            else switch (element)
             {
                 case Label label:
                     if (!quiet && !string.IsNullOrWhiteSpace(label.Text)) Line(label.Text);
@@ -175,7 +180,7 @@ namespace Android.Emulator
                     return;
                 case InputView input:
                     var shown = input is Entry { IsPassword: true } ? new string('*', input.Text?.Length ?? 0) : input.Text;
-                    Line($"[{Number(t => { if (t == null) input.Focus(); else { input.Text = t; if (input is SearchBar s) s.SendSearchButtonPressed(); } })}] " +
+                    Line($"[{Number(t => { if (t == null) input.Focus(); else input.Text = t; })}] " +
                         (string.IsNullOrEmpty(shown) ? $"<{input.Placeholder ?? "text"}>" : $"\"{shown}\""));
                     return;
                 case DatePicker _:
@@ -189,11 +194,6 @@ namespace Android.Emulator
                         else Walk(list.Cells[i], enabled, quiet);
                     }
                     return;
-            }
-            if (view != null && Tappable(view))
-            {
-                Line(enabled ? $"[{Number(_ => Tap(view))}] {Texts(element)}" : Texts(element));
-                quiet = true;
             }
             var children = element.ChildElements().OfType<View>().ToList();
             for (var i = 0; i < children.Count; i++)

@@ -1,5 +1,6 @@
 // Stands in for FFImageLoading's CachedImage and Plugin.InputKit's RadioButton.
 using System;
+using System.Linq;
 using System.Windows.Input;
 using Xamarin.Forms;
 
@@ -14,6 +15,8 @@ namespace FFImageLoading.Forms
 
 namespace Plugin.InputKit.Shared.Controls
 {
+    public class RadioButtonGroupView : StackLayout { }
+
     public class RadioButton : View
     {
         public event EventHandler Clicked;
@@ -22,9 +25,11 @@ namespace Plugin.InputKit.Shared.Controls
         public ICommand ClickCommand { get; set; }
         public object CommandParameter { get; set; }
 
-        // A tap checks the button, then runs its handler and command.
+        // A tap checks the button (and, in a group, unchecks the others), then runs its handler and command.
         public void SendClicked()
         {
+            if (Parent is RadioButtonGroupView group)
+                foreach (var other in group.Children.OfType<RadioButton>()) other.IsChecked = false;
             IsChecked = true;
             Clicked?.Invoke(this, EventArgs.Empty);
             if (ClickCommand?.CanExecute(CommandParameter) ?? false) ClickCommand.Execute(CommandParameter);

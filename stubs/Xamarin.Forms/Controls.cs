@@ -35,8 +35,14 @@ namespace Xamarin.Forms
             set { style = value; value?.ApplyTo(this); }
         }
 
+        // One element has the focus at a time; the events fire only when it moves.
+        static VisualElement focused;
+
         public bool Focus()
         {
+            if (focused == this) return true;
+            focused?.Unfocus();
+            focused = this;
             IsFocused = true;
             Focused?.Invoke(this, new FocusEventArgs(this, true));
             return true;
@@ -44,6 +50,8 @@ namespace Xamarin.Forms
 
         public void Unfocus()
         {
+            if (!IsFocused) return;
+            if (focused == this) focused = null;
             IsFocused = false;
             Unfocused?.Invoke(this, new FocusEventArgs(this, false));
         }
@@ -216,7 +224,6 @@ namespace Xamarin.Forms
     public class SearchBar : InputView
     {
         public event EventHandler SearchButtonPressed;
-        internal void SendSearchButtonPressed() => SearchButtonPressed?.Invoke(this, EventArgs.Empty);
     }
 
     public class DatePicker : View
