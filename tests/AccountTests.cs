@@ -25,6 +25,7 @@ public class AccountTests : IClassFixture<SignInService>
         phone.Type("<Email>", email);
         phone.Type("<Password>", "moon-42");
         phone.Tap("Sign Up", last: true);
+        phone.LookUntil(() => phone.Screen.StartsWith("=== popup AlertPopUp"));
     }
 
     static void SignIn(Phone phone, string email, string password)
@@ -32,6 +33,7 @@ public class AccountTests : IClassFixture<SignInService>
         phone.Type("<Email>", email);
         phone.Type("<Password>", password);
         phone.Tap("(Sign In)", last: true);
+        phone.LookUntil(() => !phone.Screen.StartsWith("=== popup LoadScreen"));
     }
 
     Phone SignedIn(string email)
@@ -114,6 +116,7 @@ public class AccountTests : IClassFixture<SignInService>
         phone.Tap("Forgot Password?");
         phone.Type("<Email>", "nobody@example.org");
         phone.Tap("Recover Password");
+        phone.LookUntil(() => phone.Screen.StartsWith("=== popup AlertPopUp"));
         Assert.StartsWith("=== popup AlertPopUp", phone.Screen);
         Assert.Contains("This email id does not exist", phone.Screen);
     }
@@ -127,6 +130,7 @@ public class AccountTests : IClassFixture<SignInService>
         phone.Tap("Forgot Password?");
         phone.Type("<Email>", "lee@example.org");
         phone.Tap("Recover Password");
+        phone.LookUntil(() => phone.Screen.StartsWith("=== popup AlertPopUp"));
         Assert.Contains("password recovery link has been sent", phone.Screen);
         Assert.Contains(service.Printed, l => l.StartsWith("mail to lee@example.org: reset password at"));
     }

@@ -10,6 +10,7 @@ public class BirthDetailsTests
     // The number of the field shown under a heading.
     static string Field(Phone phone, string heading)
     {
+        phone.LookUntil(() => phone.Screen.Contains("\n" + heading + "\n"));
         var lines = phone.Screen.Split('\n').ToList();
         return lines.Skip(lines.IndexOf(heading) + 1).First(l => l.StartsWith("[")).Split(']')[0].TrimStart('[');
     }

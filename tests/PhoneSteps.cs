@@ -52,6 +52,12 @@ static class PhoneSteps
         for (var look = 0; !shown() && look < 20; look++) phone.Do("");
     }
 
+    public static void Shows(this Phone phone, string text)
+    {
+        phone.LookUntil(() => phone.Screen.Contains(text));
+        Assert.Contains(text, phone.Screen);
+    }
+
     // The numbers of the cards of the deck, in the order they lie.
     public static string[] Deck(this Phone phone)
     {

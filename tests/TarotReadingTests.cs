@@ -50,11 +50,11 @@ public class TarotReadingTests
         phone.Tap("Get Started");
         phone.Tap("One Card");
         phone.Tap("Will I find love?");
-        Assert.Contains("Will I find love?", phone.Screen);
+        phone.Shows("Will I find love?");
         phone.Do("tap " + phone.Deck()[5]);
         var card = int.Parse(Globals.predDataModels[5].Title);
         phone.Tap("Show Reading");
-        Assert.Contains("SelectedCard", phone.Screen.Split('\n')[0]);
+        phone.Shows("Will I find love?");
         phone.Tap("<Card>");
         AssertReading(phone, "en", TarotPages.FindLove, card);
     }
@@ -71,6 +71,7 @@ public class TarotReadingTests
         foreach (var position in new[] { 0, 40, 77 }) phone.Do("tap " + phone.Deck()[position]);
         var cards = new[] { 0, 40, 77 }.Select(p => int.Parse(Globals.predDataModels[p].Title)).ToArray();
         phone.Tap("रीडिंग देखें");
+        phone.Shows("क्या मुझे सफलता मिलेगी?");
         for (var i = 0; i < 3; i++) phone.Tap("<Card>");
         foreach (var card in cards) AssertReading(phone, "hi", TarotPages.Successfull, card);
     }
