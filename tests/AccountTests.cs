@@ -66,6 +66,11 @@ public class AccountTests : IClassFixture<SignInService>
         phone.Do("menu");
         Assert.Contains(" · Logout", phone.Screen);
         Assert.DoesNotContain(" · Login", phone.Screen);
+        phone.Tap("Send Feedback");
+        phone.Type("<Your suggestion>", "Lovely cards");
+        phone.Tap("(Submit)");
+        phone.LookUntil(() => service.Printed.Contains("feedback from ravi@example.org: Lovely cards"));
+        Assert.Contains("feedback from ravi@example.org: Lovely cards", service.Printed);
     }
 
     [Fact]

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.NetworkInformation;
-using System.Reflection;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
@@ -23,11 +22,10 @@ namespace Xamarin.Essentials
         public static Task OpenAsync(Uri uri) { Device.TellOutside("opens " + uri); return Task.CompletedTask; }
     }
 
+    // The running app's own name.
     public static class AppInfo
     {
-        static Assembly App => Assembly.GetEntryAssembly();
-        public static string PackageName => App.GetName().Name.ToLowerInvariant();
-        public static string VersionString => App.GetName().Version.ToString(3);
+        public static string PackageName => Application.Current.GetType().Assembly.GetName().Name.ToLowerInvariant();
     }
 
     // Read from this machine's network interfaces.
