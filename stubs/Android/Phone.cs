@@ -95,10 +95,17 @@ namespace Android.Emulator
         {
             for (int quiet = 0, rounds = 0; quiet < 5 && rounds < 250; rounds++)
             {
-                if (looper.RunAll()) quiet = 0; else quiet++;
+                if (looper.RunAll() || Spinning()) quiet = 0; else quiet++;
                 Thread.Sleep(20);
             }
             Draw();
+        }
+
+        // While the shown page spins a busy indicator, the user waits.
+        bool Spinning()
+        {
+            Page top = PopupNavigation.Instance.PopupStack.LastOrDefault() ?? App.ShownChain().Last();
+            return top.Descendants().OfType<ActivityIndicator>().Any(a => a.IsRunning && Shown(a));
         }
 
         void Draw()
@@ -182,6 +189,9 @@ namespace Android.Emulator
                     var shown = input is Entry { IsPassword: true } ? new string('*', input.Text?.Length ?? 0) : input.Text;
                     Line($"[{Number(t => { if (t == null) input.Focus(); else input.Text = t; })}] " +
                         (string.IsNullOrEmpty(shown) ? $"<{input.Placeholder ?? "text"}>" : $"\"{shown}\""));
+                    return;
+                case ActivityIndicator busy:
+                    if (busy.IsRunning) Line("(busy)");
                     return;
                 case DatePicker _:
                 case TimePicker _:
