@@ -9,6 +9,7 @@ using System.Threading;
 using Android.App;
 using FFImageLoading.Forms;
 using Plugin.InputKit.Shared.Controls;
+using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Page = Xamarin.Forms.Page;
@@ -102,20 +103,18 @@ namespace Android.Emulator
         }
 
         // While the shown page spins a busy indicator, the user waits.
-        bool Spinning()
-        {
-            Page top = PopupNavigation.Instance.PopupStack.LastOrDefault() ?? App.ShownChain().Last();
-            return top.Descendants().OfType<ActivityIndicator>().Any(a => a.IsRunning && Shown(a));
-        }
+        bool Spinning() => TopPage.Descendants().OfType<ActivityIndicator>().Any(a => a.IsRunning && Shown(a));
+
+        // What the user sees: the top popup, else the innermost shown page.
+        Page TopPage => PopupNavigation.Instance.PopupStack.LastOrDefault() ?? App.ShownChain().Last();
 
         void Draw()
         {
             screen = new StringBuilder();
             actions.Clear();
-            var popups = PopupNavigation.Instance.PopupStack;
+            var page = TopPage;
             var chain = App.ShownChain().ToList();
-            var page = popups.Count > 0 ? popups[^1] : chain.Last();
-            screen.AppendLine("=== " + (popups.Count > 0 ? "popup " + page.GetType().Name + " over " : "") + string.Join(" > ", chain.Select(p => p.GetType().Name)) + " ===");
+            screen.AppendLine("=== " + (page is PopupPage ? "popup " + page.GetType().Name + " over " : "") + string.Join(" > ", chain.Select(p => p.GetType().Name)) + " ===");
             foreach (var picker in page.Descendants().OfType<View>().Where(v => v.IsFocused && (v is DatePicker || v is TimePicker)))
                 Picker(picker);
             if (page is ContentPage content)

@@ -49,12 +49,10 @@ namespace Xamarin.Forms
             bindingContext = context;
             foreach (var name in bindings.Keys.ToList()) Apply(name);
             foreach (var child in ContextChildren) child.InheritContext(context);
-            OnBindingContextChanged();
             OnPropertyChanged(nameof(BindingContext));
         }
 
         internal virtual IEnumerable<BindableObject> ContextChildren => Enumerable.Empty<BindableObject>();
-        protected virtual void OnBindingContextChanged() { }
 
         protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
@@ -106,12 +104,9 @@ namespace Xamarin.Forms
         public static readonly BindableProperty AutomationIdProperty = BindableProperty.Named(nameof(AutomationId));
         Element parent;
         internal NameScope Scope;
-        // Visual-only XAML attributes that have no member here are kept, not lost.
-        internal readonly Dictionary<string, string> Unused = new();
 
         public string ClassId { get; set; }
         public string AutomationId { get; set; }
-        public string StyleId { get; set; }
 
         public Element Parent
         {
@@ -209,8 +204,6 @@ namespace Xamarin.Forms
     public static class DependencyService
     {
         static readonly Dictionary<Type, object> services = new();
-
-        public static void Register<T>() where T : new() => services[typeof(T)] = new T();
 
         public static T Get<T>() where T : class
         {

@@ -62,10 +62,9 @@ namespace Xamarin.Forms
 
     public class Page : VisualElement
     {
-        public event EventHandler Appearing, Disappearing;
+        public event EventHandler Appearing;
         public string Title { get; set; }
         protected virtual void OnAppearing() { }
-        protected virtual void OnDisappearing() { }
         protected virtual bool OnBackButtonPressed() => false;
         public bool SendBackButtonPressed() => OnBackButtonPressed();
 
@@ -73,12 +72,6 @@ namespace Xamarin.Forms
         {
             OnAppearing();
             Appearing?.Invoke(this, EventArgs.Empty);
-        }
-
-        internal void SendDisappearing()
-        {
-            OnDisappearing();
-            Disappearing?.Invoke(this, EventArgs.Empty);
         }
 
         // The page shown inside this one, if any.
@@ -196,10 +189,8 @@ namespace Xamarin.Forms
         {
             if (!Started) return;
             var now = ShownChain().ToList();
-            var gone = shown.Except(now).ToList();
             var added = now.Except(shown).ToList();
             shown = now;
-            foreach (var page in gone) page.SendDisappearing();
             foreach (var page in added) page.SendAppearing();
         }
 

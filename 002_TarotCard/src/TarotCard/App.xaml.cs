@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using Plugin.Share;
 using Rg.Plugins.Popup.Services;
 using SQLite;
 using TarotCard.Classes;
