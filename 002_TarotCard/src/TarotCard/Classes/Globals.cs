@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.IO;
@@ -44,6 +45,12 @@ namespace TarotCard.Classes
             return reader.ReadToEnd();
         }
 
+        // The rows of a shipped tab-separated file, each split into its fields.
+        public static IEnumerable<string[]> ReadRows(string name)
+        {
+            return ReadData(name).Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(row => row.TrimEnd('\r').Split('\t'));
+        }
+
         // Loads the saved language's interface text and its tarot readings.
         public static Task GetInterfaceLanguage()
         {
@@ -54,8 +61,8 @@ namespace TarotCard.Classes
             connection.Execute("CREATE TABLE Tarot(Category TEXT, Head TEXT, Comment TEXT, Val TEXT)");
             connection.RunInTransaction(() =>
             {
-                foreach (var row in ReadData("Tarot." + code + ".tsv").Split('\n', StringSplitOptions.RemoveEmptyEntries))
-                    connection.Execute("INSERT INTO Tarot VALUES(?, ?, ?, ?)", row.Split('\t'));
+                foreach (var fields in ReadRows("Tarot." + code + ".tsv"))
+                    connection.Execute("INSERT INTO Tarot VALUES(?, ?, ?, ?)", fields);
             });
             InterfaceConnection = connection;
             CurrentLanguage = Language.All.First(l => l.Code == code);

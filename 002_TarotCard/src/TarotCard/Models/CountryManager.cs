@@ -8,16 +8,11 @@ namespace TarotCard.Models
     // Countries and their cities, with each city's coordinates and time zone, from the shipped cities list.
     public static class CountryManager
     {
-        static readonly List<CountryModel> Countries = Rows("Countries.tsv")
+        static readonly List<CountryModel> Countries = Globals.ReadRows("Countries.tsv")
             .Select(f => new CountryModel { id = Convert.ToInt32(f[0]), name = f[1] }).ToList();
 
-        static readonly List<CityModel> Cities = Rows("Cities.tsv")
+        static readonly List<CityModel> Cities = Globals.ReadRows("Cities.tsv")
             .Select(f => new CityModel { id = Convert.ToInt32(f[0]), name = f[1], countryID = f[2], latitude = f[3], latDir = f[4], longitude = f[5], longDir = f[6], gmtdiff = f[7] }).ToList();
-
-        static IEnumerable<string[]> Rows(string file)
-        {
-            return Globals.ReadData(file).Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(row => row.TrimEnd('\r').Split('\t'));
-        }
 
         static bool Starts(string name, string text)
         {
