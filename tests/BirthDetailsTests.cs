@@ -61,6 +61,13 @@ public class BirthDetailsTests
         Assert.Contains("GetStarted", phone.Screen.Split('\n')[0]);
         var person = Globals.CalcObjects.CurrPerson;
         Assert.Equal(("Asha", new DateTime(1990, 5, 14, 5, 30, 0), 19.08, 72.88, 5.5, true), (person.Name, person.BirthTime, person.Latitude, person.Longitude, person.TimeZone, person.Male));
+        phone.Menu("Your Details");
+        phone.Shows("\"Asha\"");
+        phone.Shows("\"Mumbai,India\"");
+        phone.Do("tap " + Field(phone, "Time"));
+        phone.Type("time picker", "07:15");
+        phone.Tap("(Submit)");
+        Assert.Equal(("Asha", "7:15 AM"), UserManager.GetUser().Select(u => (u.Name, u.BirthTime)).Single());
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
+using System.Linq;
 using TarotCard.Classes;
 using TarotCard.Models;
 using TarotCard.PopUps;
@@ -186,7 +187,7 @@ namespace TarotCard.Views.Forms
                     await (Detail as NavigationPage).PushAsync(new AppSetting());
                     break;
                 case 12:
-                    await (Detail as NavigationPage).PushAsync(new UserDetailsPage());
+                    await (Detail as NavigationPage).PushAsync(new UserDetailsPage(UserManager.GetUser().LastOrDefault() ?? new UserManager.UserData()));
                     break;
                 case 13:
                     Login_Clicked(sender, e);
