@@ -164,10 +164,36 @@ public class LalKitabTests
     [InlineData(13, "", PlanetEnu.Sun)]
     [InlineData(20, "", PlanetEnu.Mars)]
     [InlineData(8, "Saturn 8 Mars 8", PlanetEnu.Saturn)]
-    [InlineData(10, "Mercury 12 Rahu 12", PlanetEnu.Mercury)]
+    [InlineData(10, "Mercury 12 Rahu 12", PlanetEnu.Jupiter)]
+    [InlineData(12, "Mercury 12 Rahu 12", PlanetEnu.Mercury)]
     public void DhokhaPlanetOfTheYear (int year, string at, PlanetEnu dhokha)
     {
         Assert.Equal(dhokha, Chart("").GetPlanetDhokhaForYear(year, null, Chart(at).Basics));
+    }
+
+    [Theory]
+    [InlineData(30, PlanetEnu.Mars)]
+    [InlineData(69, PlanetEnu.Mercury)]
+    [InlineData(91, PlanetEnu.Jupiter)]
+    [InlineData(92, PlanetEnu.Sun)]
+    public void EachAgeOfTheThirtyFiveYearCycleHasItsPlanet (int age, PlanetEnu planet)
+    {
+        Assert.Equal(planet, Chart("").GetPlanetImpactingForAge(age));
+    }
+
+    [Theory]
+    [InlineData("Ketu 5", true)]
+    [InlineData("Ketu 5 Sun 4", false)]
+    [InlineData("Ketu 5 Mercury 5", false)]
+    public void NabaligWhenMercuryStandsAloneInTheFourthOrTenth (string at, bool nabalig)
+    {
+        Assert.Equal(nabalig, Chart(at).IsKundaliNabalig());
+    }
+
+    [Fact]
+    public void APlanetInItsOwnSignIsNotItsOwnSaathi ()
+    {
+        Assert.Equal(PlanetEnu.Jupiter, Chart("Sun 2").GetSaathiGraha(PlanetEnu.Sun));
     }
 
     [Theory]

@@ -1062,13 +1062,13 @@ public class LalKitab
             return PlanetEnu.Jupiter;
         if (Age >= 51 & Age <= 56)
             return PlanetEnu.Jupiter;
-        if (Age >= 86 & Age <= 90)
+        if (Age >= 86 & Age <= 91)
             return PlanetEnu.Jupiter;
         if (Age >= 22 & Age <= 23)
             return PlanetEnu.Sun;
         if (Age >= 57 & Age <= 58)
             return PlanetEnu.Sun;
-        if (Age >= 91 & Age <= 93)
+        if (Age >= 92 & Age <= 93)
             return PlanetEnu.Sun;
         if (Age == 24)
             return PlanetEnu.Moon;
@@ -1084,17 +1084,17 @@ public class LalKitab
         if (Age >= 95 & Age <= 97)
             return PlanetEnu.Venus;
         if (Age >= 28 & Age <= 33)
-            return PlanetEnu.Venus;
+            return PlanetEnu.Mars;
         if (Age >= 63 & Age <= 68)
-            return PlanetEnu.Venus;
+            return PlanetEnu.Mars;
         if (Age >= 98 & Age <= 103)
-            return PlanetEnu.Venus;
+            return PlanetEnu.Mars;
         if (Age >= 34 & Age <= 35)
-            return PlanetEnu.Venus;
+            return PlanetEnu.Mercury;
         if (Age >= 69 & Age <= 70)
-            return PlanetEnu.Venus;
+            return PlanetEnu.Mercury;
         if (Age >= 104 & Age <= 105)
-            return PlanetEnu.Venus;
+            return PlanetEnu.Mercury;
         return PlanetEnu.None;
     }
 
@@ -1235,11 +1235,11 @@ public class LalKitab
             case 9:
                 return GetPlanetDokha9(Yr, vrsh, plts);
             case 10:
-                return GetPlanetDokha12(Yr, vrsh, plts);
+                return PlanetEnu.Jupiter;
             case 11:
                 return PlanetEnu.Venus;
             case 12:
-                return PlanetEnu.Jupiter;
+                return GetPlanetDokha12(Yr, vrsh, plts);
             default:
                 return PlanetEnu.None;
         }
@@ -1785,7 +1785,7 @@ public class LalKitab
         PlanetEnu pl2;
 
         for (pl2 = PlanetEnu.Sun; pl2 <= PlanetEnu.Ketu; pl2++) {
-            if (!(pl2 == PlanetEnu.Moon & pl == PlanetEnu.Mars) && !(pl2 == PlanetEnu.Mars & pl == PlanetEnu.Moon)) {
+            if (pl2 != pl && !(pl2 == PlanetEnu.Moon & pl == PlanetEnu.Mars) && !(pl2 == PlanetEnu.Mars & pl == PlanetEnu.Moon)) {
                 if (Basics.GetSignLord(Basics.GetPlanetSign(pl2)) == pl && Basics.GetSignLord(Basics.GetPlanetSign(pl)) == pl2) {
                     return pl2;
                 }
@@ -1892,7 +1892,7 @@ public class LalKitab
             }
         }
 
-        if (cnt == 0) {
+        if (cnt == 1) {
             return true;
         }
 
@@ -2343,7 +2343,8 @@ public class LalKitab
 
         public Varshaphala (int VarshaCount, LalKitab bLalKitab)
         {
-            System.Xml.XPath.XPathDocument objXmlPathDoc = new System.Xml.XPath.XPathDocument (System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("LalLib.VarshPhalaMatrix.xml"));
+            using System.IO.Stream matrixStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("LalLib.VarshPhalaMatrix.xml");
+            System.Xml.XPath.XPathDocument objXmlPathDoc = new System.Xml.XPath.XPathDocument (matrixStream);
             string vrMatrixElement = objXmlPathDoc.CreateNavigator().SelectSingleNode("//Yr" + VarshaCount.ToString()).Value;
             this.HouseMap = vrMatrixElement.Split(',');
             this.VarshaCount = VarshaCount;
