@@ -39,24 +39,27 @@ namespace TarotCard.Views.Screens
         {
             await Task.Run(async () =>
             {
-                NavHead.Text = Globals.InterfaceLangModel.Horoscope.P1.AppName;
-
-                if (Globals.cardTypes == CardTypes.One)
+                Device.BeginInvokeOnMainThread(() =>
                 {
-                    GridCard1.IsVisible = false;
-                    GridCard3.IsVisible = false;
-                    DownImg.IsVisible = false;
+                    NavHead.Text = Globals.InterfaceLangModel.Horoscope.P1.AppName;
 
-                    SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.OneCard;
+                    if (Globals.cardTypes == CardTypes.One)
+                    {
+                        GridCard1.IsVisible = false;
+                        GridCard3.IsVisible = false;
+                        DownImg.IsVisible = false;
 
-                    BD2Head.Text = Globals.GetQuestion(Globals.tarotPages);
-                }
-                else
-                {
-                    SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.ThreeCard;
+                        SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.OneCard;
 
-                    BD2Head.Text = Globals.GetQuestion(Globals.tarotPages);
-                }
+                        BD2Head.Text = Globals.GetQuestion(Globals.tarotPages);
+                    }
+                    else
+                    {
+                        SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.ThreeCard;
+
+                        BD2Head.Text = Globals.GetQuestion(Globals.tarotPages);
+                    }
+                });
             });
         }
 

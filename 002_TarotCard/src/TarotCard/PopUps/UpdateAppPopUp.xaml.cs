@@ -21,10 +21,13 @@ namespace TarotCard.PopUps
         {
             await Task.Run(async () =>
             {
-                this.lblHeading.Text = InterfaceLangModel.Horoscope.P1.UpdateHeading;
-                this.lblSubheading.Text = InterfaceLangModel.Horoscope.P1.UpdateSubheading;
-                this.btnUpdate.Text = InterfaceLangModel.Horoscope.P1.UpdateNow;
-                this.btnLater.Text = InterfaceLangModel.Horoscope.P1.Later;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    this.lblHeading.Text = InterfaceLangModel.Horoscope.P1.UpdateHeading;
+                    this.lblSubheading.Text = InterfaceLangModel.Horoscope.P1.UpdateSubheading;
+                    this.btnUpdate.Text = InterfaceLangModel.Horoscope.P1.UpdateNow;
+                    this.btnLater.Text = InterfaceLangModel.Horoscope.P1.Later;
+                });
             });
         }
 

@@ -25,14 +25,17 @@ namespace TarotCard.Views.PopUps
         {
             await Task.Run(async () =>
             {
-                Heading.Text = Globals.InterfaceLangModel.Horoscope.P1.ForgotPassword;
-                SubHeading.Text = Globals.InterfaceLangModel.Horoscope.P1.RecoverPasswordHeading;
-                Steps.Text = Globals.InterfaceLangModel.Horoscope.P1.RecoverPasswordSubheading;
-                Email.Text = Globals.InterfaceLangModel.Horoscope.P1.Email;
-                txtEmail.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Email;
-                ButtonRecoverPassoword.Text = Globals.InterfaceLangModel.Horoscope.P1.RecoverPassword;
-                ButtonClose.Text = Globals.InterfaceLangModel.Horoscope.P1.Close;
-                lblEmail.Text = Globals.InterfaceLangModel.Horoscope.P1.EmailRequired;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    Heading.Text = Globals.InterfaceLangModel.Horoscope.P1.ForgotPassword;
+                    SubHeading.Text = Globals.InterfaceLangModel.Horoscope.P1.RecoverPasswordHeading;
+                    Steps.Text = Globals.InterfaceLangModel.Horoscope.P1.RecoverPasswordSubheading;
+                    Email.Text = Globals.InterfaceLangModel.Horoscope.P1.Email;
+                    txtEmail.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Email;
+                    ButtonRecoverPassoword.Text = Globals.InterfaceLangModel.Horoscope.P1.RecoverPassword;
+                    ButtonClose.Text = Globals.InterfaceLangModel.Horoscope.P1.Close;
+                    lblEmail.Text = Globals.InterfaceLangModel.Horoscope.P1.EmailRequired;
+                });
             });
         }
 

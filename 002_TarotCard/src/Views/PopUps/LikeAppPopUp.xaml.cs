@@ -18,12 +18,14 @@ namespace TarotCard.PopUps
         public async Task LoadInterface()
         {
             await Task.Run(async () => {
+                Device.BeginInvokeOnMainThread(() => {
 
-                lblHeading.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.AppName;
-                lblSubheading.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.LikeSubheading;
-                btnYes.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.Yes;
-                btnNo.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.No;
-                btnCantDecide.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.CantDecide;
+                    lblHeading.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.AppName;
+                    lblSubheading.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.LikeSubheading;
+                    btnYes.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.Yes;
+                    btnNo.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.No;
+                    btnCantDecide.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.CantDecide;
+                });
             });
         }
         async void btnNo_Clicked(System.Object sender, System.EventArgs e)

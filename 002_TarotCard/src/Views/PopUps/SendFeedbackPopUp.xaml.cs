@@ -5,6 +5,7 @@ using Rg.Plugins.Popup.Services;
 using TarotCard.Apis;
 using TarotCard.Classes;
 using TarotCard.Views.PopUps;
+using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace TarotCard.PopUps
@@ -22,10 +23,13 @@ namespace TarotCard.PopUps
         {
             await Task.Run(async () =>
             {
-                lblHeading.Text = Globals.InterfaceLangModel.Horoscope.P1.TellUs;
-                txtFeedback.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Suggestion;
-                btnSubmit.Text = Globals.InterfaceLangModel.Horoscope.P1.Submit;
-                btnClose.Text = Globals.InterfaceLangModel.Horoscope.P1.Close;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    lblHeading.Text = Globals.InterfaceLangModel.Horoscope.P1.TellUs;
+                    txtFeedback.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Suggestion;
+                    btnSubmit.Text = Globals.InterfaceLangModel.Horoscope.P1.Submit;
+                    btnClose.Text = Globals.InterfaceLangModel.Horoscope.P1.Close;
+                });
             });
         }
 

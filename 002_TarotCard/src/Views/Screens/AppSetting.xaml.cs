@@ -24,15 +24,18 @@ namespace TarotCard.Views.Screens
         {
             await Task.Run(async () =>
             {
-                ///for new language
-                NavHead.Text = InterfaceLangModel.Horoscope.P1.AppName;
-                SubHead.Text = InterfaceLangModel.Horoscope.P1.Settings;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    ///for new language
+                    NavHead.Text = InterfaceLangModel.Horoscope.P1.AppName;
+                    SubHead.Text = InterfaceLangModel.Horoscope.P1.Settings;
 
-                Heading.Text = InterfaceLangModel.Horoscope.P1.Settings;
-                SelectKundali.Text = InterfaceLangModel.Horoscope.P1.SelectKundali;
-                NorthIndianStyle.Text = InterfaceLangModel.Horoscope.P1.NIStyle;
-                SouthIndianStyle.Text = InterfaceLangModel.Horoscope.P1.sIStyle;
-                SubmitHead.Text = InterfaceLangModel.Horoscope.P1.Submit;
+                    Heading.Text = InterfaceLangModel.Horoscope.P1.Settings;
+                    SelectKundali.Text = InterfaceLangModel.Horoscope.P1.SelectKundali;
+                    NorthIndianStyle.Text = InterfaceLangModel.Horoscope.P1.NIStyle;
+                    SouthIndianStyle.Text = InterfaceLangModel.Horoscope.P1.sIStyle;
+                    SubmitHead.Text = InterfaceLangModel.Horoscope.P1.Submit;
+                });
             });
         }
 

@@ -24,13 +24,16 @@ namespace TarotCard.Views.Screens
         {
             await Task.Run(async () =>
             {
-                NavHead.Text = Globals.InterfaceLangModel.Horoscope.P1.AppName;
-                SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.CardType;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    NavHead.Text = Globals.InterfaceLangModel.Horoscope.P1.AppName;
+                    SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.CardType;
 
-                BD2Head.Text = Globals.InterfaceLangModel.Horoscope.P1.CardType;
-                OneCardName.Text = Globals.InterfaceLangModel.Horoscope.P1.OneCard;
-                ThreeCardName.Text = Globals.InterfaceLangModel.Horoscope.P1.ThreeCard;
+                    BD2Head.Text = Globals.InterfaceLangModel.Horoscope.P1.CardType;
+                    OneCardName.Text = Globals.InterfaceLangModel.Horoscope.P1.OneCard;
+                    ThreeCardName.Text = Globals.InterfaceLangModel.Horoscope.P1.ThreeCard;
 
+                });
             });
         }
         private async void TapGestureRecognizer_One(object sender, EventArgs e)

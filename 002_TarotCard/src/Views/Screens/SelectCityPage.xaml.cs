@@ -29,13 +29,16 @@ namespace TarotCard.Views.Screens
         {
             await Task.Run(async () =>
             {
-                MYEHead.Text = Globals.InterfaceLangModel.Horoscope.P1.AppName;
-                SelctCityHead.Text = Globals.InterfaceLangModel.Horoscope.P1.SelectCity;
-                EnterCityHead.Text = Globals.InterfaceLangModel.Horoscope.P1.EnterCity;
-                Searchboxtxtbox.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.SelectCity + "...";
-                CityHead.Text = Globals.InterfaceLangModel.Horoscope.P1.YourCityDetails;
-                IsNotListHead.Text = Globals.InterfaceLangModel.Horoscope.P1.IsNotList;
-                CheckOnlineHead.Text = Globals.InterfaceLangModel.Horoscope.P1.CheckOnline;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    MYEHead.Text = Globals.InterfaceLangModel.Horoscope.P1.AppName;
+                    SelctCityHead.Text = Globals.InterfaceLangModel.Horoscope.P1.SelectCity;
+                    EnterCityHead.Text = Globals.InterfaceLangModel.Horoscope.P1.EnterCity;
+                    Searchboxtxtbox.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.SelectCity + "...";
+                    CityHead.Text = Globals.InterfaceLangModel.Horoscope.P1.YourCityDetails;
+                    IsNotListHead.Text = Globals.InterfaceLangModel.Horoscope.P1.IsNotList;
+                    CheckOnlineHead.Text = Globals.InterfaceLangModel.Horoscope.P1.CheckOnline;
+                });
             });
         }
         protected override bool OnBackButtonPressed()

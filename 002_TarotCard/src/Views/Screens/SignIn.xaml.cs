@@ -24,20 +24,22 @@ namespace TarotCard.Views.Screens
         public async System.Threading.Tasks.Task LoadInterface()
         {
             await System.Threading.Tasks.Task.Run(async () => {
-                signInHeadingLbl.Text =
-                    Globals.InterfaceLangModel.Horoscope.P1.SignInHeading;
-                EmailId.Text = Globals.InterfaceLangModel.Horoscope.P1.Email;
-                txtEmail.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Email;
-                Pass.Text = Globals.InterfaceLangModel.Horoscope.P1.Password;
-                txtPassword.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Password;
-                Forget.Text =
-                    Globals.InterfaceLangModel.Horoscope.P1.ForgotPassword;
-                EmailLogIn.Text =
-                    Globals.InterfaceLangModel.Horoscope.P1.SignIn;
-                lblEmail.Text =
-                    Globals.InterfaceLangModel.Horoscope.P1.EmailRequired;
-                lblPassword.Text =
-                    Globals.InterfaceLangModel.Horoscope.P1.PasswordRequired;
+                Device.BeginInvokeOnMainThread(() => {
+                    signInHeadingLbl.Text =
+                        Globals.InterfaceLangModel.Horoscope.P1.SignInHeading;
+                    EmailId.Text = Globals.InterfaceLangModel.Horoscope.P1.Email;
+                    txtEmail.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Email;
+                    Pass.Text = Globals.InterfaceLangModel.Horoscope.P1.Password;
+                    txtPassword.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Password;
+                    Forget.Text =
+                        Globals.InterfaceLangModel.Horoscope.P1.ForgotPassword;
+                    EmailLogIn.Text =
+                        Globals.InterfaceLangModel.Horoscope.P1.SignIn;
+                    lblEmail.Text =
+                        Globals.InterfaceLangModel.Horoscope.P1.EmailRequired;
+                    lblPassword.Text =
+                        Globals.InterfaceLangModel.Horoscope.P1.PasswordRequired;
+                });
             });
         }
 

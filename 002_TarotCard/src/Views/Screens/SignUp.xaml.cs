@@ -31,17 +31,20 @@ namespace TarotCard.Views.Screens
         {
             await Task.Run(async () =>
             {
-                signUpHeadingLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.SignUpHeading;
-                Name.Text = Globals.InterfaceLangModel.Horoscope.P1.Name;
-                EmailId.Text = Globals.InterfaceLangModel.Horoscope.P1.Email;
-                Pass.Text = Globals.InterfaceLangModel.Horoscope.P1.Password;
-                txtName.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Name;
-                txtEmail.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Email;
-                txtPassword.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Password;
-                ButtonContinue.Text = Globals.InterfaceLangModel.Horoscope.P1.SignUp;
-                lblName.Text = Globals.InterfaceLangModel.Horoscope.P1.NameRequired;
-                lblEmail.Text = Globals.InterfaceLangModel.Horoscope.P1.EmailRequired;
-                lblPassword.Text = Globals.InterfaceLangModel.Horoscope.P1.PasswordRequired;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    signUpHeadingLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.SignUpHeading;
+                    Name.Text = Globals.InterfaceLangModel.Horoscope.P1.Name;
+                    EmailId.Text = Globals.InterfaceLangModel.Horoscope.P1.Email;
+                    Pass.Text = Globals.InterfaceLangModel.Horoscope.P1.Password;
+                    txtName.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Name;
+                    txtEmail.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Email;
+                    txtPassword.Placeholder = Globals.InterfaceLangModel.Horoscope.P1.Password;
+                    ButtonContinue.Text = Globals.InterfaceLangModel.Horoscope.P1.SignUp;
+                    lblName.Text = Globals.InterfaceLangModel.Horoscope.P1.NameRequired;
+                    lblEmail.Text = Globals.InterfaceLangModel.Horoscope.P1.EmailRequired;
+                    lblPassword.Text = Globals.InterfaceLangModel.Horoscope.P1.PasswordRequired;
+                });
             });
         }
 

@@ -49,38 +49,41 @@ namespace TarotCard.Views.Screens
         {
             await Task.Run(async () =>
             {
-
-                NavHead.Text = Globals.InterfaceLangModel.Horoscope.P1.AppName;
-                if (Globals.cardTypes == CardTypes.One)
+                Device.BeginInvokeOnMainThread(() =>
                 {
-                    SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.OneCard;
-                    SelectCard.Text = Globals.InterfaceLangModel.Horoscope.P1.PickOne;
-                }
-                else
-                {
-                    SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.ThreeCard;
-                    SelectCard.Text = Globals.InterfaceLangModel.Horoscope.P1.PickThree;
-                }
-                BD2Head.Text = Globals.GetQuestion(Globals.tarotPages);
-                MakeSureLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.MakeSure;
-                SuffleBtn.Text = Globals.InterfaceLangModel.Horoscope.P1.Suffle;
-                ShowReadBtn.Text = Globals.InterfaceLangModel.Horoscope.P1.ShowRead;
-                ViewedLabel.Text = Globals.InterfaceLangModel.Horoscope.P1.viewed15;
 
-                if(Globals.CurrentLangName == "Hindi"){
-                    SuffleBtn.FontSize = 16;
-                    ShowReadBtn.FontSize = 16;
-                    ZoomBtn.FontSize = 16;                 
+                    NavHead.Text = Globals.InterfaceLangModel.Horoscope.P1.AppName;
+                    if (Globals.cardTypes == CardTypes.One)
+                    {
+                        SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.OneCard;
+                        SelectCard.Text = Globals.InterfaceLangModel.Horoscope.P1.PickOne;
+                    }
+                    else
+                    {
+                        SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.ThreeCard;
+                        SelectCard.Text = Globals.InterfaceLangModel.Horoscope.P1.PickThree;
+                    }
+                    BD2Head.Text = Globals.GetQuestion(Globals.tarotPages);
+                    MakeSureLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.MakeSure;
+                    SuffleBtn.Text = Globals.InterfaceLangModel.Horoscope.P1.Suffle;
+                    ShowReadBtn.Text = Globals.InterfaceLangModel.Horoscope.P1.ShowRead;
+                    ViewedLabel.Text = Globals.InterfaceLangModel.Horoscope.P1.viewed15;
 
-                    MakeSureLbl.FontSize = 16;
-                }
+                    if(Globals.CurrentLangName == "Hindi"){
+                        SuffleBtn.FontSize = 16;
+                        ShowReadBtn.FontSize = 16;
+                        ZoomBtn.FontSize = 16;                 
 
-                if(ZoomBtn.ClassId == "ZoomOut"){
-                    ZoomBtn.Text = Globals.InterfaceLangModel.Horoscope.P1.ZoomOut;
-                }
-                else{
-                   ZoomBtn.Text = Globals.InterfaceLangModel.Horoscope.P1.ZoomIn;
-                }
+                        MakeSureLbl.FontSize = 16;
+                    }
+
+                    if(ZoomBtn.ClassId == "ZoomOut"){
+                        ZoomBtn.Text = Globals.InterfaceLangModel.Horoscope.P1.ZoomOut;
+                    }
+                    else{
+                       ZoomBtn.Text = Globals.InterfaceLangModel.Horoscope.P1.ZoomIn;
+                    }
+                });
             });
             Blink();
         }

@@ -37,22 +37,25 @@ namespace TarotCard.Views.Screens
         {
             await Task.Run(async () =>
             {
-                NavHead.Text = Globals.InterfaceLangModel.Horoscope.P1.AppName;
-                SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.YourDetails;
-                EYBD.Text = Globals.InterfaceLangModel.Horoscope.P1.EnterYourBirthDetails;
-                PDetails.Text = Globals.InterfaceLangModel.Horoscope.P1.PersonDetails;
-                NameHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Name;
-                GenderHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Gender;
-                BirthDetailsHead.Text = Globals.InterfaceLangModel.Horoscope.P1.BirthDetails;
-                DateHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Date;
-                TimeHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Time;
-                BirthPlaceHead.Text = Globals.InterfaceLangModel.Horoscope.P1.BirthPlace;
-                CountryHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Country;
-                PlaceHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Place;
-                LongHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Long;
-                LatHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Lat;
-                TimezoneHead.Text = Globals.InterfaceLangModel.Horoscope.P1.TimeZone;
-                SubmitHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Submit;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    NavHead.Text = Globals.InterfaceLangModel.Horoscope.P1.AppName;
+                    SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.YourDetails;
+                    EYBD.Text = Globals.InterfaceLangModel.Horoscope.P1.EnterYourBirthDetails;
+                    PDetails.Text = Globals.InterfaceLangModel.Horoscope.P1.PersonDetails;
+                    NameHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Name;
+                    GenderHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Gender;
+                    BirthDetailsHead.Text = Globals.InterfaceLangModel.Horoscope.P1.BirthDetails;
+                    DateHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Date;
+                    TimeHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Time;
+                    BirthPlaceHead.Text = Globals.InterfaceLangModel.Horoscope.P1.BirthPlace;
+                    CountryHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Country;
+                    PlaceHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Place;
+                    LongHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Long;
+                    LatHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Lat;
+                    TimezoneHead.Text = Globals.InterfaceLangModel.Horoscope.P1.TimeZone;
+                    SubmitHead.Text = Globals.InterfaceLangModel.Horoscope.P1.Submit;
+                });
             });
         }
         private void ContentPage_Appearing(object sender, EventArgs e)

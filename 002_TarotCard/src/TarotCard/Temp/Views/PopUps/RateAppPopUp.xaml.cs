@@ -23,15 +23,18 @@ namespace TarotCard.PopUps
         {
             await Task.Run(async () =>
             {
-                // Label
-                lblHeading.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.AppName;
-                lblSubheading.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.RateSubheading;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    // Label
+                    lblHeading.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.AppName;
+                    lblSubheading.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.RateSubheading;
 
 
-                // Button
-                btnYes.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.Yes;
-                btnNo.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.No;
+                    // Button
+                    btnYes.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.Yes;
+                    btnNo.Text = Classes.Globals.InterfaceLangModel.Horoscope.P1.No;
 
+                });
             });
         }
 

@@ -27,17 +27,20 @@ namespace TarotCard.Views.Screens
         {
             await Task.Run(async () =>
             {
-                NavHead.Text = Globals.InterfaceLangModel.Horoscope.P1.AppName;
-                SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.GetAnswer;
-                CCHead.Text = Globals.InterfaceLangModel.Horoscope.P1.GetAnswer;
-                YesOrNoLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.AnswerYesOrNo;
-                WishFulfilledLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.WishFulfilled;
-                FindLoveLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.FindLove;
-                FinancialLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.Financial;
-                RelationshipLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.RelationshipsBe;
-                DreamsLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.Dreams;
-                WorkLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.Work;
-                SuccessfullLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.Successfull;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    NavHead.Text = Globals.InterfaceLangModel.Horoscope.P1.AppName;
+                    SubHead.Text = Globals.InterfaceLangModel.Horoscope.P1.GetAnswer;
+                    CCHead.Text = Globals.InterfaceLangModel.Horoscope.P1.GetAnswer;
+                    YesOrNoLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.AnswerYesOrNo;
+                    WishFulfilledLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.WishFulfilled;
+                    FindLoveLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.FindLove;
+                    FinancialLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.Financial;
+                    RelationshipLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.RelationshipsBe;
+                    DreamsLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.Dreams;
+                    WorkLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.Work;
+                    SuccessfullLbl.Text = Globals.InterfaceLangModel.Horoscope.P1.Successfull;
+                });
             });
         }
         private async void FrameClick(object sender, EventArgs e)
