@@ -99,6 +99,37 @@ public class BirthDetailsTests
     }
 
     [Fact]
+    public void ALongitudeThatIsMissingOrNotANumberIsShownAndNothingIsSaved()
+    {
+        var phone = DetailsPage();
+        FillPerson(phone, "Asha");
+        PickPlace(phone, "India", "Mumbai");
+        foreach (var longitude in new[] { "", "east" })
+        {
+            phone.Do($"type {Field(phone, "Long.")} {longitude}");
+            phone.Tap("(Submit)");
+            Assert.Contains("\nPlease enter the longitude and latitude\n", phone.Screen);
+            Assert.Empty(UserManager.GetUser());
+        }
+    }
+
+    [Fact]
+    public void ACityLeftListedFromAnotherCountryIsNotTaken()
+    {
+        var phone = DetailsPage();
+        Fill(phone, "Country", "Ind");
+        phone.Tap("India");
+        Fill(phone, "Place", "Mum");
+        Fill(phone, "Country", "Nep");
+        phone.Tap("Mumbai");
+        Assert.DoesNotContain("\"Mumbai,", phone.Screen);
+        phone.Tap("Nepal");
+        Fill(phone, "Place", "Kat");
+        phone.Tap("Kathmandu");
+        Assert.Contains("\"Kathmandu,Nepal\"", phone.Screen);
+    }
+
+    [Fact]
     public void TheCitySearchFillsThePlaceAndKeepsWhatWasTyped()
     {
         var phone = DetailsPage();

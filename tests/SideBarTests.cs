@@ -48,6 +48,16 @@ public class SideBarTests : IClassFixture<SignInService>
         Assert.Equal("opens http://play.google.com/store/apps/details?id=tarotcard", phone.Said.Last());
     }
 
+    [Fact]
+    public void ClosingTheLoginPageLeavesTheUserWhereTheyWere()
+    {
+        var phone = PhoneSteps.Started();
+        phone.Tap("Get Started");
+        phone.Menu("Login");
+        phone.Do("back");
+        Assert.Equal("=== SideBar > NavigationPage > SelectCardType ===", phone.Screen.Split('\n')[0]);
+    }
+
     static Phone BackOnSelectCardType()
     {
         var phone = PhoneSteps.Started();

@@ -90,7 +90,7 @@ public class TarotReadingTests
     }
 
     [Fact]
-    public void MuteSurvivesARestart()
+    public void MuteSurvivesARestartAndSilencesTheCards()
     {
         var phone = PhoneSteps.Started();
         phone.Tap("Get Started");
@@ -99,7 +99,16 @@ public class TarotReadingTests
         phone.Tap("Get Started");
         Assert.Contains("<MuteIcon>", phone.Screen);
         phone.Tap("One Card");
-        Assert.DoesNotContain("plays Start.mp3", phone.Said);
+        phone.Tap("Yes or No?");
+        phone.Do("tap " + phone.Deck()[0]);
+        phone.Tap("Show Reading");
+        phone.Tap("<Card>");
+        phone.Menu("Home");
+        phone.Tap("Get Started");
+        phone.Tap("One Card");
+        phone.Tap("Yes or No?");
+        phone.Tap("(Shuffle)");
+        Assert.DoesNotContain(phone.Said, l => l.StartsWith("plays"));
     }
 
     [Fact]

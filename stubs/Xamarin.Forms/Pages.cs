@@ -65,6 +65,7 @@ namespace Xamarin.Forms
         public event EventHandler Appearing;
         public string Title { get; set; }
         protected virtual void OnAppearing() { }
+        protected virtual void OnDisappearing() { }
         protected virtual bool OnBackButtonPressed() => false;
         public bool SendBackButtonPressed() => OnBackButtonPressed();
 
@@ -73,6 +74,8 @@ namespace Xamarin.Forms
             OnAppearing();
             Appearing?.Invoke(this, EventArgs.Empty);
         }
+
+        internal void SendDisappearing() => OnDisappearing();
 
         // The page shown inside this one, if any.
         internal virtual Page Shown => null;
@@ -184,13 +187,15 @@ namespace Xamarin.Forms
             for (var page = Top; page != null; page = page.Shown) yield return page;
         }
 
-        // Pages that come into view get Appearing, as on the phone.
+        // Pages that come into view get Appearing, and those that leave it Disappearing, as on the phone.
         internal void UpdateShown()
         {
             if (!Started) return;
             var now = ShownChain().ToList();
             var added = now.Except(shown).ToList();
+            var removed = shown.Except(now).ToList();
             shown = now;
+            foreach (var page in removed) page.SendDisappearing();
             foreach (var page in added) page.SendAppearing();
         }
 

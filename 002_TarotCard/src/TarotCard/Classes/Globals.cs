@@ -64,6 +64,7 @@ namespace TarotCard.Classes
                 foreach (var fields in ReadRows("Tarot." + code + ".tsv"))
                     connection.Execute("INSERT INTO Tarot VALUES(?, ?, ?, ?)", fields);
             });
+            InterfaceConnection?.Close();
             InterfaceConnection = connection;
             CurrentLanguage = Language.All.First(l => l.Code == code);
             return Task.CompletedTask;

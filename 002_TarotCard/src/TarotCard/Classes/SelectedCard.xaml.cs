@@ -107,14 +107,22 @@ namespace TarotCard.Views.Screens
             }
         }
 
+        private int _blinkRun;
+
         private async void Blink()
         {
-            while (true)
+            int run = ++_blinkRun;
+            while (run == _blinkRun)
             {
                 await Task.Delay(500);
 
                 DownImg.ScaleTo(DownImg.Scale == 1 ? 1.3 : 1, 500);
             }
+        }
+
+        protected override void OnDisappearing()
+        {
+            _blinkRun++;
         }
 
         private void ScrollCat_Scrolled(object sender, ScrolledEventArgs e)
@@ -139,7 +147,7 @@ namespace TarotCard.Views.Screens
 
             var viewCell = (Grid)sender;
 
-            audio.Play();
+            if (!Globals.Mute) audio.Play();
 
             await viewCell.RotateYTo(180, 500, Xamarin.Forms.Easing.SpringIn);
             await viewCell.RotateYTo(0, 250, null);
@@ -169,7 +177,7 @@ namespace TarotCard.Views.Screens
 
             var viewCell = (Grid)sender;
 
-            audio.Play();
+            if (!Globals.Mute) audio.Play();
 
             await viewCell.RotateYTo(-180, 500, Xamarin.Forms.Easing.SpringIn);
             await viewCell.RotateYTo(0, 250, null);
@@ -219,18 +227,19 @@ namespace TarotCard.Views.Screens
         {
             if (!Globals.Mute)
             {
-                Volume.ClassId = (false).ToString();
+                Volume.ClassId = Convert.ToString(0);
                 Volume.Source = "UnMuteIcon";
 
                 Globals.Mute = false;
             }
             else
             {
-                Volume.ClassId = (true).ToString();
+                Volume.ClassId = Convert.ToString(1);
                 Volume.Source = "MuteIcon";
 
                 Globals.Mute = true;
             }
+            Blink();
         }
     }
 }

@@ -81,6 +81,11 @@ namespace TarotCard.Views.PopUps
                         else
                         {
                             Globals.ClosePopup();
+
+                            await PopupNavigation.Instance.PushAsync(new AlertPopUp("Error",
+                                                "Sorry! We couldn't send you a password retrieval link" + System.Environment.NewLine +
+                                                "Please try again in a few minutes."
+                                            ));
                         }
                     }
                     else

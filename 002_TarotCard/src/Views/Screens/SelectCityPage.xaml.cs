@@ -80,7 +80,8 @@ namespace TarotCard.Views.Screens
                     Enteriess.Add(new Models.CountryManager.CityModel()
                     {
                         name = cityModel.name,
-                        id = cityModel.id
+                        id = cityModel.id,
+                        countryID = Models.CountryManager.GetCountryName(Convert.ToInt32(cityModel.countryID)),
                     });
                 }
                 CityList.ItemsSource = Enteriess;

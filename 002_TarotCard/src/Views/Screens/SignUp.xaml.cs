@@ -110,6 +110,11 @@ namespace TarotCard.Views.Screens
                         return true;
                     }
                 }
+                else
+                {
+                    Globals.ClosePopup();
+                    await PopupNavigation.Instance.PushAsync(new AlertPopUp("Alert", "Sorry! We couldn't create your account. Please try again."));
+                }
             }
             catch (Exception ex)
             {

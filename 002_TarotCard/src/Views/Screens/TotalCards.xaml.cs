@@ -88,12 +88,20 @@ namespace TarotCard.Views.Screens
             Blink();
         }
 
+        private int _blinkRun;
+
         private async void Blink()
         {
-            while (true)
+            int run = ++_blinkRun;
+            while (run == _blinkRun)
             {
                 await Task.Delay(500);
             }
+        }
+
+        protected override void OnDisappearing()
+        {
+            _blinkRun++;
         }
 
         public async Task CreateContent(int height, int width)
@@ -158,7 +166,7 @@ namespace TarotCard.Views.Screens
                 stackCategory.IsEnabled = false;
                 var viewCell = (Image)sender;
                 Task.Delay(1000);
-                player.Play();
+                if (!Globals.Mute) player.Play();
                 await viewCell.RotateYTo(360, 1000, Easing.SpringIn);
                 Task.Delay(1000);
                 await viewCell.TranslateTo(0, -2000, 500, null);
@@ -167,7 +175,7 @@ namespace TarotCard.Views.Screens
                 ShowCard2.ClassId = viewCell.ClassId;
                 ShowReadBtn.ClassId = viewCell.ClassId;
                 Card2 = Convert.ToInt32(viewCell.ClassId);
-                player.Play();
+                if (!Globals.Mute) player.Play();
                 await ShowCard2.RotateYTo(360, 500, Easing.SpringIn);
             }
             else
@@ -178,7 +186,7 @@ namespace TarotCard.Views.Screens
                 var viewCell = (Image)sender;
 				stackCategory.IsEnabled = false;
                 Task.Delay(1000);
-                player.Play();
+                if (!Globals.Mute) player.Play();
                 await viewCell.RotateYTo(360, 1000, Easing.SpringIn);
                 Task.Delay(1000);
                 await viewCell.TranslateTo(0, -2000, 500, null);
@@ -187,7 +195,7 @@ namespace TarotCard.Views.Screens
                     ShowCard1.IsVisible = true;
                     ShowCard1.ClassId = viewCell.ClassId;
                     Card1 = Convert.ToInt32(viewCell.ClassId);
-                    player.Play();
+                    if (!Globals.Mute) player.Play();
                     await ShowCard1.RotateYTo(360, 500, Easing.SpringIn);
                     i++;
                     stackCategory.IsEnabled = true;
@@ -197,7 +205,7 @@ namespace TarotCard.Views.Screens
                     ShowCard2.IsVisible = true;
                     ShowCard2.ClassId = viewCell.ClassId;
                     Card2 = Convert.ToInt32(viewCell.ClassId);
-                    player.Play();
+                    if (!Globals.Mute) player.Play();
                     await ShowCard2.RotateYTo(360, 500, Easing.SpringIn);
                     i++;
                     stackCategory.IsEnabled = true;
@@ -207,7 +215,7 @@ namespace TarotCard.Views.Screens
                     ShowCard3.IsVisible = true;
                     ShowCard3.ClassId = viewCell.ClassId;
                     Card3 = Convert.ToInt32(viewCell.ClassId);
-                    player.Play();
+                    if (!Globals.Mute) player.Play();
                     await ShowCard3.RotateYTo(360, 500, Easing.SpringIn);
                     i = 1;
                 }
@@ -222,7 +230,7 @@ namespace TarotCard.Views.Screens
             {
                 var viewCell = (Image)sender;
                 Task.Delay(1000);
-                player.Play();
+                if (!Globals.Mute) player.Play();
                 await viewCell.RotateYTo(-360, 500, Easing.SpringIn);
                 await viewCell.RotateYTo(0, 250);
 
@@ -240,7 +248,7 @@ namespace TarotCard.Views.Screens
             {
                 var viewCell = (Image)sender;
                 Task.Delay(1000);
-                player.Play();
+                if (!Globals.Mute) player.Play();
                 await viewCell.RotateYTo(-360, 500, Easing.SpringIn);
                 await viewCell.RotateYTo(0, 250);
                 Task.Delay(1000);
@@ -291,6 +299,7 @@ namespace TarotCard.Views.Screens
         private async void SuffleBtn_Clicked(object sender, EventArgs e)
         {
             await CreateContent(100, 60);
+            i = 1;
             GridInstruction.IsVisible = true;
             GridCard.IsVisible = false;
             ViewedLabel.IsVisible = true;
@@ -298,7 +307,7 @@ namespace TarotCard.Views.Screens
 
             var player = CrossSimpleAudioPlayer.Current;
             player.Load("Suffle.mp3");
-            player.Play();
+            if (!Globals.Mute) player.Play();
 
             stackCategory.IsEnabled = true;
             var t = 50u;
@@ -354,7 +363,7 @@ namespace TarotCard.Views.Screens
             if (button.ClassId == "ZoomOut")
             {
                 await CreateContent(50, 25);
-                player.Play();
+                if (!Globals.Mute) player.Play();
                 ZoomBtn.Text = Globals.InterfaceLangModel.Horoscope.P1.ZoomIn;
                 ZoomBtn.ClassId = "ZoomIn";
                 ViewedLabel.IsVisible = true;
@@ -364,7 +373,7 @@ namespace TarotCard.Views.Screens
             else
             {
                 await CreateContent(100, 60);
-                player.Play();
+                if (!Globals.Mute) player.Play();
                 ZoomBtn.ClassId = "ZoomOut";
                 ZoomBtn.Text = Globals.InterfaceLangModel.Horoscope.P1.ZoomOut;
                 ViewedLabel.IsVisible = true;
@@ -435,6 +444,7 @@ namespace TarotCard.Views.Screens
                 Volume.Source = "MuteIcon";
                 Globals.Mute = true;
             }
+            Blink();
         }
     }
 }

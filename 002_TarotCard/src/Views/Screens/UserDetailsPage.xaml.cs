@@ -80,7 +80,7 @@ namespace TarotCard.Views.Screens
 
             Latitudelbl.Text = UserData.Latitude;
 
-            if (!string.IsNullOrWhiteSpace(UserData.Latitude))
+            if (!string.IsNullOrWhiteSpace(UserData.LatDir))
             {
                 LatDir.Text = UserData.LatDir;
                 FrameLatDir.ClassId = UserData.LatDir;
@@ -195,7 +195,7 @@ namespace TarotCard.Views.Screens
                 FrameCity.BorderColor = Color.Red;
 
             }
-            if (!string.IsNullOrEmpty(Longitudelbl.Text))
+            if (decimal.TryParse(Longitudelbl.Text, out _))
             {
 
                 LatError.IsVisible = false;
@@ -207,10 +207,10 @@ namespace TarotCard.Views.Screens
                 LatError.IsVisible = true;
                 FrameLong.BorderColor = Color.Red;
             }
-            if (!string.IsNullOrEmpty(Latitudelbl.Text))
+            if (decimal.TryParse(Latitudelbl.Text, out _))
             {
 
-                LatError.IsVisible = false;
+                LatError.IsVisible = !decimal.TryParse(Longitudelbl.Text, out _);
                 FrameLat.BorderColor = Color.LightGray;
             }
             else
@@ -243,9 +243,9 @@ namespace TarotCard.Views.Screens
                             {
                                 if (!string.IsNullOrEmpty(CityLbl.Text))
                                 {
-                                    if (!string.IsNullOrEmpty(Longitudelbl.Text))
+                                    if (decimal.TryParse(Longitudelbl.Text, out _))
                                     {
-                                        if (!string.IsNullOrEmpty(Latitudelbl.Text))
+                                        if (decimal.TryParse(Latitudelbl.Text, out _))
                                         {
                                             if (!string.IsNullOrEmpty(Timezonelbl.Text))
                                             {
@@ -416,7 +416,7 @@ namespace TarotCard.Views.Screens
             var Item = (StackLayout)sender;
             var City = CityList.FirstOrDefault(u => u.id == Convert.ToInt32(Item.ClassId));
 
-            if (!string.IsNullOrWhiteSpace(City.name))
+            if (!string.IsNullOrWhiteSpace(City?.name))
             {
                 Longitudelbl.Text = City.longitude;
                 LongDir.Text = City.longDir;

@@ -19,6 +19,7 @@ namespace TarotCard.Views.Forms
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SideBar : MasterDetailPage
     {
+        private bool _loaded;
         public List<MasterPageItem> _menuList { get; set; }
         public SideBar()
         {
@@ -137,6 +138,9 @@ namespace TarotCard.Views.Forms
             this._menuList.Add(Globals.LoginModel.Active ? item10 : item13);
             navigationDrawerList.ItemsSource = this._menuList;
 
+            if (_loaded)
+                return;
+            _loaded = true;
 
             bool b = UpdateAppStartCount();
 
