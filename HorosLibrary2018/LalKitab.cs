@@ -146,7 +146,7 @@ public class LalKitab
         }
 
         if (IsKayam) {
-            for (PlanetEnu tplanet = PlanetEnu.Sun; tplanet <= PlanetEnu.Ketu; tplanet = (PlanetEnu)Convert.ToInt32(tplanet) + 1) {
+            for (PlanetEnu tplanet = PlanetEnu.Sun; tplanet <= PlanetEnu.Ketu; tplanet++) {
                 if (IsPlanetEnemy(tplanet, tPlanet)) {
                     if (this.Basics.GetPlanetHouse(tPlanet) == this.Basics.GetPlanetHouse(tplanet)) {
                         IsKayam = false;
@@ -173,7 +173,7 @@ public class LalKitab
     public Sign GetPlanetLalKitabSign (Sign planetSign, Sign ascenSign)
     {
         
-        return (Sign)(Expunger12((Sign)((int)planetSign + (int)ascenSign)) - 1);
+        return (Sign)(Expunger12((int)planetSign + (int)ascenSign) - 1);
     }
     /// <summary>
     /// Checks to see if the planet is supu, peer HH (page 42)
@@ -185,7 +185,7 @@ public class LalKitab
 
         plhouse = Basics.GetPlanetHouse(tPlanet);
         // get the 7th place from planet's house
-        plhousenext = (House)(int)Expunger12(plhouse + 7 - 1);
+        plhousenext = (House)Expunger12(plhouse + 7 - 1);
         if (IsHouseEmpty(plhousenext))
             IsSupu = true;
 
@@ -235,11 +235,11 @@ public class LalKitab
 
     public bool IsHouseEmpty (House HouseNum)
     {
-        int cnt;
+        PlanetEnu pl;
         bool IsEmpty = true;
 
-        for (cnt = 1; cnt <= 9; cnt++) {
-            if (Basics.GetPlanetHouse((PlanetEnu)cnt) == HouseNum)
+        for (pl = PlanetEnu.Sun; pl <= PlanetEnu.Ketu; pl++) {
+            if (Basics.GetPlanetHouse(pl) == HouseNum)
                 IsEmpty = false;
         }
         return IsEmpty;
@@ -381,7 +381,7 @@ public class LalKitab
     /// </summary>
     public House GetPlanetsTakkarDrishti (PlanetEnu planet)
     {
-        return (House)(int)Expunger12(Basics.GetPlanetHouse(planet) + 7);
+        return (House)Expunger12(Basics.GetPlanetHouse(planet) + 7);
     }
     
     /// <summary>
@@ -389,7 +389,7 @@ public class LalKitab
     /// </summary>
     public House GetPlanetPayaDrishti (PlanetEnu planet)
     {
-        return (House)(int)Expunger12(Basics.GetPlanetHouse(planet) + 8);
+        return (House)Expunger12(Basics.GetPlanetHouse(planet) + 8);
     }
     
     /// <summary>
@@ -398,7 +398,7 @@ public class LalKitab
     public bool IsPlanetDokheKiDrishting (PlanetEnu planet, House Bhav)
     {
         var plhouse = Basics.GetPlanetHouse(planet);
-        if ((int)Bhav == (int)Expunger12(plhouse + 3) | (int)Bhav == (int)Expunger12(plhouse + 9)) {
+        if ((int)Bhav == Expunger12(plhouse + 3) | (int)Bhav == Expunger12(plhouse + 9)) {
             return true;
         }
         return false;
@@ -409,7 +409,7 @@ public class LalKitab
     /// </summary>
     public House GetPlanetParasparSahyogDrishti (PlanetEnu planet)
     {
-        return (House)(int)Expunger12(Basics.GetPlanetHouse(planet) + 4);
+        return (House)Expunger12(Basics.GetPlanetHouse(planet) + 4);
     }
     
     /// <summary>
@@ -1214,7 +1214,7 @@ public class LalKitab
     /// </summary>
     public PlanetEnu GetPlanetDhokhaForYear (int Yr, Varshaphala vrsh, BasicAstroFactors plts)
     {
-        Yr = (int)Expunger12(Yr);
+        Yr = Expunger12(Yr);
         switch (Yr) {
             case 1:
                 return PlanetEnu.Sun;
@@ -1578,8 +1578,8 @@ public class LalKitab
     /// </summary>
     public bool IsPlanetDrishtiAapsiMadad (PlanetEnu pl1, PlanetEnu pl2)
     {
-        int iHouse1 = Convert.ToInt32(Basics.GetPlanetHouse(pl1));
-        int iHouse2 = Convert.ToInt32(Basics.GetPlanetHouse(pl2));
+        int iHouse1 = (int)Basics.GetPlanetHouse(pl1);
+        int iHouse2 = (int)Basics.GetPlanetHouse(pl2);
         if (Expunger12(iHouse1 + 4) == iHouse2) {
             return true;
         }
@@ -1638,7 +1638,7 @@ public class LalKitab
             return false;
         }
 
-        if ((int)hs2 == (int)Expunger12(hs1 + 2) | (int)hs2 == (int)Expunger12(hs1 + 10)) {
+        if ((int)hs2 == Expunger12(hs1 + 2) | (int)hs2 == Expunger12(hs1 + 10)) {
             return true;
         }
         return false;
@@ -1649,8 +1649,8 @@ public class LalKitab
     /// </summary>
     public bool IsPlanetDrishtiBuniyad (PlanetEnu pl1, PlanetEnu pl2)
     {
-        int iHouse1 = Convert.ToInt32(Basics.GetPlanetHouse(pl1));
-        int iHouse2 = Convert.ToInt32(Basics.GetPlanetHouse(pl2));
+        int iHouse1 = (int)Basics.GetPlanetHouse(pl1);
+        int iHouse2 = (int)Basics.GetPlanetHouse(pl2);
         if (Expunger12(iHouse1 + 8) == iHouse2) {
             return true;
         }
@@ -1662,8 +1662,8 @@ public class LalKitab
     /// </summary>
     public bool IsPlanetDrishtiSahchariDivar (PlanetEnu pl1, PlanetEnu pl2)
     {
-        int iHouse1 = Convert.ToInt32(Basics.GetPlanetHouse(pl1));
-        int iHouse2 = Convert.ToInt32(Basics.GetPlanetHouse(pl2));
+        int iHouse1 = (int)Basics.GetPlanetHouse(pl1);
+        int iHouse2 = (int)Basics.GetPlanetHouse(pl2);
         if (Expunger12(iHouse1 + 1) == iHouse2) {
             return true;
         }
@@ -1678,8 +1678,8 @@ public class LalKitab
     /// </summary>
     public bool IsPlanetDrishtiTakraav (PlanetEnu pl1, PlanetEnu pl2)
     {
-        int iHouse1 = Convert.ToInt32(Basics.GetPlanetHouse(pl1));
-        int iHouse2 = Convert.ToInt32(Basics.GetPlanetHouse(pl2));
+        int iHouse1 = (int)Basics.GetPlanetHouse(pl1);
+        int iHouse2 = (int)Basics.GetPlanetHouse(pl2);
         if (Expunger12(iHouse1 + 7) == iHouse2) {
             return true;
         }
@@ -1691,8 +1691,8 @@ public class LalKitab
     /// </summary>
     public bool IsPlanetDrishtiDhokha (PlanetEnu pl1, PlanetEnu pl2)
     {
-        int iHouse1 = Convert.ToInt32(Basics.GetPlanetHouse(pl1));
-        int iHouse2 = Convert.ToInt32(Basics.GetPlanetHouse(pl2));
+        int iHouse1 = (int)Basics.GetPlanetHouse(pl1);
+        int iHouse2 = (int)Basics.GetPlanetHouse(pl2);
         if (Expunger12(iHouse1 + 9) == iHouse2) {
             return true;
         }
@@ -2040,7 +2040,7 @@ public class LalKitab
     /// </summary>
     public bool IsHouseSleeping (House HouseNum)
     {
-        int cnt;
+        PlanetEnu pl;
         bool IsSupu = false;
 
         if (IsHouseEmpty(HouseNum)) {
@@ -2048,8 +2048,8 @@ public class LalKitab
         }
 
         if (IsSupu) {
-            for (cnt = 1; cnt <= 9; cnt++) {
-                if ((int)this.GetPlanetLalKitabHouse(((PlanetEnu)cnt)) == Expunger12(HouseNum - 7))
+            for (pl = PlanetEnu.Sun; pl <= PlanetEnu.Ketu; pl++) {
+                if ((int)this.GetPlanetLalKitabHouse(pl) == Expunger12(HouseNum - 7))
                     IsSupu = false;
             }
         }
@@ -2357,7 +2357,7 @@ public class LalKitab
         private void GetVarshaphalaPositions (LalKitab bLalKitab)
         {
             varPlanets.SetPlanetPos(default(Calculator202x.Calculator.PlanetEnu), 1);
-            for (PlanetEnu j = PlanetEnu.Sun; j <= PlanetEnu.Ketu; j = (PlanetEnu)Convert.ToInt32(j) + 1) {
+            for (PlanetEnu j = PlanetEnu.Sun; j <= PlanetEnu.Ketu; j++) {
                 int iHouse = (int)(bLalKitab.GetPlanetLalKitabHouse(j));
                 double j1 = (Convert.ToInt32(HouseMap[iHouse - 1]) * 30) - 15;
                 varPlanets.SetPlanetPos((int)j, j1 - 1);
