@@ -31,8 +31,7 @@ namespace TarotCard.Models
         public static LalKitabKundaliManager.TarotModel GetTarotCat(string tableName, string cat, string head)
         {
             var query = "SELECT * FROM " + tableName.Trim() + " WHERE Category Like(?) AND Head Like(?)";
-            var data = Globals.InterfaceConnection.FindWithQuery<LalKitabKundaliManager.TarotModel>(query, cat.Trim(), head.Trim());
-            return data;
+            return Globals.InterfaceConnection.FindWithQuery<LalKitabKundaliManager.TarotModel>(query, cat.Trim(), head.Trim());
         }
         public static string GetValueHead(string tableName, string head)
         {

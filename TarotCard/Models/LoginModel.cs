@@ -8,31 +8,23 @@ namespace TarotCard.Models
 
             object[] objects = { Classes.Globals.LoginModel.Name, Classes.Globals.LoginModel.EmailId, Classes.Globals.LoginModel.Active };
 
-            int id = Classes.Globals.SQLiteConnection.Execute(query, objects);
-
-            return id;
+            return Classes.Globals.SQLiteConnection.Execute(query, objects);
         }
 
         public static int UpdateUserLoginInfo()
         {
-            string query = null;
-
-            query = "UPDATE UserLoginDetails SET name=@Name, emailId=@EmailId, active=@Active";
+            string query = "UPDATE UserLoginDetails SET name=@Name, emailId=@EmailId, active=@Active";
 
             object[] objects = { Classes.Globals.LoginModel.Name, Classes.Globals.LoginModel.EmailId, Classes.Globals.LoginModel.Active };
 
-            int id = Classes.Globals.SQLiteConnection.Execute(query, objects);
-
-            return id;
+            return Classes.Globals.SQLiteConnection.Execute(query, objects);
         }
 
         public static Login GetUserLoginInfo()
         {
             string query = "SELECT * FROM userLoginDetails";
 
-            Login login = Classes.Globals.SQLiteConnection.FindWithQuery<Login>(query, new object[] { });
-
-            return login;
+            return Classes.Globals.SQLiteConnection.FindWithQuery<Login>(query, new object[] { });
         }
         public class Login
         {

@@ -30,52 +30,38 @@ namespace TarotCard.Models
         public static int UpdateLang(SettingsModel settings)
         {
            
-            string query = null;
-
-            query = "UPDATE settings SET selectedLanguageCode=@SelectedLanguageCode";
+            string query = "UPDATE settings SET selectedLanguageCode=@SelectedLanguageCode";
 
             object[] objects = { settings.SelectedLanguageCode };
 
-            int id = Classes.Globals.SQLiteConnection.Execute(query, objects);
-
-            return id;
+            return Classes.Globals.SQLiteConnection.Execute(query, objects);
         }
 
-        public static SettingManager.SettingsModel GetLang   ()
+        public static SettingManager.SettingsModel GetLang()
         {
             string query = "SELECT * FROM settings";
 
-            SettingsModel settings = Classes.Globals.SQLiteConnection.FindWithQuery<SettingsModel>(query);
-
-            return settings;
+            return Classes.Globals.SQLiteConnection.FindWithQuery<SettingsModel>(query);
         }
 
         public static int UpdateKundali(SettingsModel settings)
         {
 
-            string query = null;
-
-            query = "UPDATE settings SET kundaliStyle=@KundaliStyle";
+            string query = "UPDATE settings SET kundaliStyle=@KundaliStyle";
 
             object[] objects = { settings.KundaliStyle };
 
-            int id = Classes.Globals.SQLiteConnection.Execute(query, objects);
-
-            return id;
+            return Classes.Globals.SQLiteConnection.Execute(query, objects);
         }
 
         public static int UpdateMute(bool MuteValue)
         {
 
-            string query = null;
-
-            query = "UPDATE settings SET Mute=@Mute";
+            string query = "UPDATE settings SET Mute=@Mute";
 
             object[] objects = { MuteValue };
 
-            int id = Classes.Globals.SQLiteConnection.Execute(query, objects);
-
-            return id;
+            return Classes.Globals.SQLiteConnection.Execute(query, objects);
         }
         public class SettingsModel
         {

@@ -10,31 +10,23 @@ namespace TarotCard.Models
 
             object[] objects = { versionInfo.Version };
 
-            int id = Classes.Globals.SQLiteConnection.Execute(query, objects);
-
-            return id;
+            return Classes.Globals.SQLiteConnection.Execute(query, objects);
         }
 
-        public static int UpdateUserLoginInfo(VersionInfo versionInfo)
+        public static int UpdateVersionInfo(VersionInfo versionInfo)
         {
-            string query = null;
-
-            query = "UPDATE version SET version=@Version";
+            string query = "UPDATE version SET version=@Version";
 
             object[] objects = { versionInfo.Version };
 
-            int id = Classes.Globals.SQLiteConnection.Execute(query, objects);
-
-            return id;
+            return Classes.Globals.SQLiteConnection.Execute(query, objects);
         }
 
         public static VersionInfo GetVersionInfo()
         {
             string query = "SELECT * FROM version";
 
-            VersionInfo versionInfo = Classes.Globals.SQLiteConnection.FindWithQuery<VersionInfo>(query, new object[] { });
-
-            return versionInfo;
+            return Classes.Globals.SQLiteConnection.FindWithQuery<VersionInfo>(query, new object[] { });
         }
         public class VersionInfo
         {
