@@ -29,12 +29,12 @@ namespace TarotCard.Models
             return Cities.Where(c => c.countryID == countryId.ToString()).ToList();
         }
 
-        public static List<CityModel> FindDirection(string text)
+        public static List<CityModel> FindCities(string text)
         {
             return Cities.Where(c => Starts(c.name, text)).ToList();
         }
 
-        public static CityModel GetDirectionById(int id)
+        public static CityModel GetCityById(int id)
         {
             return Cities.First(c => c.id == id);
         }

@@ -142,9 +142,7 @@ namespace TarotCard.Views.Forms
                 return;
             _loaded = true;
 
-            bool b = UpdateAppStartCount();
-
-            if (b)
+            if (IsFirstStart())
             {
                 await (Detail as NavigationPage).PushAsync(new ChooseLanguage(true));
             }
@@ -154,7 +152,7 @@ namespace TarotCard.Views.Forms
             }
         }
 
-        private bool UpdateAppStartCount()
+        private bool IsFirstStart()
         {
             AppStartModel appStartModel = AppStartModel.Get();
 
@@ -175,9 +173,7 @@ namespace TarotCard.Views.Forms
             switch (it.id)
             {
                 case 1:
-                    bool b = UpdateAppStartCount();
-
-                    if (b)
+                    if (IsFirstStart())
                     {
                         ChooseLanguage chooseLanguage = new ChooseLanguage(true);
                         await (Detail as NavigationPage).PushAsync(chooseLanguage);

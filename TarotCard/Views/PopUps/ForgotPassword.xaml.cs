@@ -49,10 +49,7 @@ namespace TarotCard.Views.PopUps
         {
             try
             {
-                var connectivity = Connectivity.NetworkAccess;
-                var profiles = Connectivity.ConnectionProfiles;
-
-                if (connectivity == NetworkAccess.Internet || profiles.Contains(ConnectionProfile.WiFi))
+                if (Connectivity.NetworkAccess == NetworkAccess.Internet || Connectivity.ConnectionProfiles.Contains(ConnectionProfile.WiFi))
 
                 {
 

@@ -15,17 +15,17 @@ namespace TarotCard.Views.Screens
         }
         async void GetStart_Clicked(object sender, EventArgs e)
         {
-            Xamarin.Forms.Button frame = (Xamarin.Forms.Button)sender;
-            await frame.ScaleTo(0.9, 50);
-            await frame.ScaleTo(1, 50);
+            Button button = (Button)sender;
+            await button.ScaleTo(0.9, 50);
+            await button.ScaleTo(1, 50);
             await this.Navigation.PushAsync(new SelectCardType());
             this.Navigation.RemovePage(this);
         }
         async void TapGestureRecognizer_GetStarted(object sender, EventArgs e)
         {
-            FFImageLoading.Forms.CachedImage frame = (FFImageLoading.Forms.CachedImage)sender;
-            await frame.ScaleTo(0.9, 50);
-            await frame.ScaleTo(1, 50);
+            FFImageLoading.Forms.CachedImage image = (FFImageLoading.Forms.CachedImage)sender;
+            await image.ScaleTo(0.9, 50);
+            await image.ScaleTo(1, 50);
             await Xamarin.Essentials.Browser.OpenAsync("https://play.google.com/store/apps/developer?id=Example+App+Studio", Xamarin.Essentials.BrowserLaunchMode.SystemPreferred);
         }
     }

@@ -40,10 +40,10 @@ namespace TarotCard.Views.Screens
         {
             if (!Globals.Mute)
             {
-                var SImple = CrossSimpleAudioPlayer.Current;
-                SImple.Volume = 0.1;
-                SImple.Load("Start.mp3");
-                SImple.Play();
+                var player = CrossSimpleAudioPlayer.Current;
+                player.Volume = 0.1;
+                player.Load("Start.mp3");
+                player.Play();
             }
             Globals.cardTypes = LalKitabKundaliManager.CardTypes.One;
             await Navigation.PushAsync(new Home(), false);
@@ -53,10 +53,10 @@ namespace TarotCard.Views.Screens
         {
             if (!Globals.Mute)
             {
-                var SImple = CrossSimpleAudioPlayer.Current;
-                SImple.Volume = 0.1;
-                SImple.Load("Start.mp3");
-                SImple.Play();
+                var player = CrossSimpleAudioPlayer.Current;
+                player.Volume = 0.1;
+                player.Load("Start.mp3");
+                player.Play();
             }
             Globals.cardTypes = LalKitabKundaliManager.CardTypes.Three;
             await Navigation.PushAsync(new Home(), false);

@@ -53,11 +53,11 @@ namespace TarotCard.Views.Screens
             CityGrid.IsVisible = true;
             if (!string.IsNullOrWhiteSpace(Searchboxtxtbox.Text))
             {
-                Enteries = Models.CountryManager.FindDirection(Searchboxtxtbox.Text);
-                List<Models.CountryManager.CityModel> Enteriess = new List<Models.CountryManager.CityModel>();
+                Enteries = Models.CountryManager.FindCities(Searchboxtxtbox.Text);
+                List<Models.CountryManager.CityModel> cities = new List<Models.CountryManager.CityModel>();
                 foreach (Models.CountryManager.CityModel cityModel in Enteries)
                 {
-                    Enteriess.Add(new Models.CountryManager.CityModel()
+                    cities.Add(new Models.CountryManager.CityModel()
                     {
                         id = cityModel.id,
                         name = cityModel.name,
@@ -65,7 +65,7 @@ namespace TarotCard.Views.Screens
 
                     });
                 }
-                CityList.ItemsSource = Enteriess;
+                CityList.ItemsSource = cities;
             }
         }
 
@@ -73,18 +73,18 @@ namespace TarotCard.Views.Screens
         {
             if (!string.IsNullOrWhiteSpace(Searchboxtxtbox.Text))
             {
-                Enteries = Models.CountryManager.FindDirection(Searchboxtxtbox.Text);
-                List<Models.CountryManager.CityModel> Enteriess = new List<Models.CountryManager.CityModel>();
+                Enteries = Models.CountryManager.FindCities(Searchboxtxtbox.Text);
+                List<Models.CountryManager.CityModel> cities = new List<Models.CountryManager.CityModel>();
                 foreach (Models.CountryManager.CityModel cityModel in Enteries)
                 {
-                    Enteriess.Add(new Models.CountryManager.CityModel()
+                    cities.Add(new Models.CountryManager.CityModel()
                     {
                         name = cityModel.name,
                         id = cityModel.id,
                         countryID = Models.CountryManager.GetCountryName(Convert.ToInt32(cityModel.countryID)),
                     });
                 }
-                CityList.ItemsSource = Enteriess;
+                CityList.ItemsSource = cities;
             }
         }
       
@@ -102,16 +102,16 @@ namespace TarotCard.Views.Screens
 
         public async Task GetData(int index)
         {
-            var query = Models.CountryManager.GetDirectionById(index);
+            var city = Models.CountryManager.GetCityById(index);
 
-            Searchboxtxtbox.Text = query.name;
-            _UserData.Country = Models.CountryManager.GetCountryName(Convert.ToInt32(query.countryID));
-            _UserData.City = query.name;
-            _UserData.Latitude = query.latitude;
-            _UserData.LatDir = query.latDir;
-            _UserData.Longitude = query.longitude;
-            _UserData.LongDir = query.longDir;
-            _UserData.Timezone = query.gmtdiff;
+            Searchboxtxtbox.Text = city.name;
+            _UserData.Country = Models.CountryManager.GetCountryName(Convert.ToInt32(city.countryID));
+            _UserData.City = city.name;
+            _UserData.Latitude = city.latitude;
+            _UserData.LatDir = city.latDir;
+            _UserData.Longitude = city.longitude;
+            _UserData.LongDir = city.longDir;
+            _UserData.Timezone = city.gmtdiff;
             await Navigation.PushAsync(new UserDetailsPage(_UserData), false);
             Navigation.RemovePage(this);
         }

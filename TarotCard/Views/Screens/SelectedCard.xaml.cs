@@ -145,24 +145,24 @@ namespace TarotCard.Views.Screens
             audio.Load("CardFlip.mp3");
             audio.Volume = 0.1;
 
-            var viewCell = (Grid)sender;
+            var card = (Grid)sender;
 
             if (!Globals.Mute) audio.Play();
 
-            await viewCell.RotateYTo(180, 500, Xamarin.Forms.Easing.SpringIn);
-            await viewCell.RotateYTo(0, 250, null);
+            await card.RotateYTo(180, 500, Xamarin.Forms.Easing.SpringIn);
+            await card.RotateYTo(0, 250, null);
 
-            if (viewCell.ClassId == "1")
+            if (card.ClassId == "1")
             {
                 Front1.IsVisible = false;
                 Back1.IsVisible = true;
             }
-            if (viewCell.ClassId == "2")
+            if (card.ClassId == "2")
             {
                 Front2.IsVisible = false;
                 Back2.IsVisible = true;
             }
-            if (viewCell.ClassId == "3")
+            if (card.ClassId == "3")
             {
                 Front3.IsVisible = false;
                 Back3.IsVisible = true;
@@ -175,24 +175,24 @@ namespace TarotCard.Views.Screens
             audio.Load("CardFlip.mp3");
             audio.Volume = 0.1;
 
-            var viewCell = (Grid)sender;
+            var card = (Grid)sender;
 
             if (!Globals.Mute) audio.Play();
 
-            await viewCell.RotateYTo(-180, 500, Xamarin.Forms.Easing.SpringIn);
-            await viewCell.RotateYTo(0, 250, null);
+            await card.RotateYTo(-180, 500, Xamarin.Forms.Easing.SpringIn);
+            await card.RotateYTo(0, 250, null);
 
-            if (viewCell.ClassId == "1")
+            if (card.ClassId == "1")
             {
                 Front1.IsVisible = true;
                 Back1.IsVisible = false;
             }
-            if (viewCell.ClassId == "2")
+            if (card.ClassId == "2")
             {
                 Front2.IsVisible = true;
                 Back2.IsVisible = false;
             }
-            if (viewCell.ClassId == "3")
+            if (card.ClassId == "3")
             {
                 Front3.IsVisible = true;
                 Back3.IsVisible = false;

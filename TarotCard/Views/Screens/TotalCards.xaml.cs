@@ -42,7 +42,7 @@ namespace TarotCard.Views.Screens
         HoroCalc202x.Person Person;
         HoroCalc202x.CalcManager.CalculationMode CalcMode;
         HoroCalc202x.CalcManager.BasicAstroFactors BaseAstro;
-        int i = 1;
+        int NextPick = 1;
         List<UserData> Enteries = new List<UserData>();
 
         public async Task LoadInterface()
@@ -164,17 +164,17 @@ namespace TarotCard.Views.Screens
                 GridCard.IsVisible = true;
                 ShowCard2.IsVisible = false;
                 stackCategory.IsEnabled = false;
-                var viewCell = (Image)sender;
+                var card = (Image)sender;
                 Task.Delay(1000);
                 if (!Globals.Mute) player.Play();
-                await viewCell.RotateYTo(360, 1000, Easing.SpringIn);
+                await card.RotateYTo(360, 1000, Easing.SpringIn);
                 Task.Delay(1000);
-                await viewCell.TranslateTo(0, -2000, 500, null);
+                await card.TranslateTo(0, -2000, 500, null);
 
                 ShowCard2.IsVisible = true;
-                ShowCard2.ClassId = viewCell.ClassId;
-                ShowReadBtn.ClassId = viewCell.ClassId;
-                Card2 = Convert.ToInt32(viewCell.ClassId);
+                ShowCard2.ClassId = card.ClassId;
+                ShowReadBtn.ClassId = card.ClassId;
+                Card2 = Convert.ToInt32(card.ClassId);
                 if (!Globals.Mute) player.Play();
                 await ShowCard2.RotateYTo(360, 500, Easing.SpringIn);
             }
@@ -183,41 +183,41 @@ namespace TarotCard.Views.Screens
                  GridInstruction.IsVisible = false;
                 GridCard.IsVisible = true;
                 
-                var viewCell = (Image)sender;
+                var card = (Image)sender;
 				stackCategory.IsEnabled = false;
                 Task.Delay(1000);
                 if (!Globals.Mute) player.Play();
-                await viewCell.RotateYTo(360, 1000, Easing.SpringIn);
+                await card.RotateYTo(360, 1000, Easing.SpringIn);
                 Task.Delay(1000);
-                await viewCell.TranslateTo(0, -2000, 500, null);
-                if (i == 1)
+                await card.TranslateTo(0, -2000, 500, null);
+                if (NextPick == 1)
                 {
                     ShowCard1.IsVisible = true;
-                    ShowCard1.ClassId = viewCell.ClassId;
-                    Card1 = Convert.ToInt32(viewCell.ClassId);
+                    ShowCard1.ClassId = card.ClassId;
+                    Card1 = Convert.ToInt32(card.ClassId);
                     if (!Globals.Mute) player.Play();
                     await ShowCard1.RotateYTo(360, 500, Easing.SpringIn);
-                    i++;
+                    NextPick++;
                     stackCategory.IsEnabled = true;
                 }
-                else if (i == 2)
+                else if (NextPick == 2)
                 {
                     ShowCard2.IsVisible = true;
-                    ShowCard2.ClassId = viewCell.ClassId;
-                    Card2 = Convert.ToInt32(viewCell.ClassId);
+                    ShowCard2.ClassId = card.ClassId;
+                    Card2 = Convert.ToInt32(card.ClassId);
                     if (!Globals.Mute) player.Play();
                     await ShowCard2.RotateYTo(360, 500, Easing.SpringIn);
-                    i++;
+                    NextPick++;
                     stackCategory.IsEnabled = true;
                 }
-                else if (i == 3)
+                else if (NextPick == 3)
                 {
                     ShowCard3.IsVisible = true;
-                    ShowCard3.ClassId = viewCell.ClassId;
-                    Card3 = Convert.ToInt32(viewCell.ClassId);
+                    ShowCard3.ClassId = card.ClassId;
+                    Card3 = Convert.ToInt32(card.ClassId);
                     if (!Globals.Mute) player.Play();
                     await ShowCard3.RotateYTo(360, 500, Easing.SpringIn);
-                    i = 1;
+                    NextPick = 1;
                 }
             }
         }
@@ -228,11 +228,11 @@ namespace TarotCard.Views.Screens
             player.Volume = 0.1d;
             if (Globals.cardTypes == CardTypes.One)
             {
-                var viewCell = (Image)sender;
+                var card = (Image)sender;
                 Task.Delay(1000);
                 if (!Globals.Mute) player.Play();
-                await viewCell.RotateYTo(-360, 500, Easing.SpringIn);
-                await viewCell.RotateYTo(0, 250);
+                await card.RotateYTo(-360, 500, Easing.SpringIn);
+                await card.RotateYTo(0, 250);
 
                 Task.Delay(1000);
                 if (ShowCard2.IsVisible)
@@ -246,11 +246,11 @@ namespace TarotCard.Views.Screens
             }
             else
             {
-                var viewCell = (Image)sender;
+                var card = (Image)sender;
                 Task.Delay(1000);
                 if (!Globals.Mute) player.Play();
-                await viewCell.RotateYTo(-360, 500, Easing.SpringIn);
-                await viewCell.RotateYTo(0, 250);
+                await card.RotateYTo(-360, 500, Easing.SpringIn);
+                await card.RotateYTo(0, 250);
                 Task.Delay(1000);
                 if (Card1 != 0 && Card2 != 0 && Card3 != 0)
                 {
@@ -264,12 +264,12 @@ namespace TarotCard.Views.Screens
         }
         private async void ShowReadBtn_Clicked(object sender, EventArgs e)
         {
-            var viewCell = (Button)sender;
+            var button = (Button)sender;
             if (Globals.cardTypes == CardTypes.One)
             {
                 Task.Delay(1000);
-                await viewCell.RotateYTo(-360, 500, Easing.SpringIn);
-                await viewCell.RotateYTo(0, 250);
+                await button.RotateYTo(-360, 500, Easing.SpringIn);
+                await button.RotateYTo(0, 250);
                 Task.Delay(1000);
                 if (ShowCard2.IsVisible)
                 {
@@ -283,8 +283,8 @@ namespace TarotCard.Views.Screens
             else
             {
                 Task.Delay(1000);
-                await viewCell.RotateYTo(-360, 500, Easing.SpringIn);
-                await viewCell.RotateYTo(0, 250);
+                await button.RotateYTo(-360, 500, Easing.SpringIn);
+                await button.RotateYTo(0, 250);
                 Task.Delay(1000);
                 if (Card1 != 0 && Card2 != 0 && Card3 != 0)
                 {
@@ -299,7 +299,7 @@ namespace TarotCard.Views.Screens
         private async void SuffleBtn_Clicked(object sender, EventArgs e)
         {
             await CreateContent(100, 60);
-            i = 1;
+            NextPick = 1;
             GridInstruction.IsVisible = true;
             GridCard.IsVisible = false;
             ViewedLabel.IsVisible = true;
@@ -368,7 +368,7 @@ namespace TarotCard.Views.Screens
                 ZoomBtn.ClassId = "ZoomIn";
                 ViewedLabel.IsVisible = true;
                 ViewedLabel.Text = Globals.InterfaceLangModel.Horoscope.P1.viewed78;
-                i = 1;
+                NextPick = 1;
             }
             else
             {
@@ -378,7 +378,7 @@ namespace TarotCard.Views.Screens
                 ZoomBtn.Text = Globals.InterfaceLangModel.Horoscope.P1.ZoomOut;
                 ViewedLabel.IsVisible = true;
                 ViewedLabel.Text = Globals.InterfaceLangModel.Horoscope.P1.viewed15;
-                i = 1;
+                NextPick = 1;
             }
         }
 
@@ -388,8 +388,6 @@ namespace TarotCard.Views.Screens
         {
             ScrollView scrollView = sender as ScrollView;
 
-            double scrollableHeight = scrollView.ContentSize.Height;
-            double viewpotHeight = scrollView.Height;
             split(Convert.ToInt32(scrollView.ContentSize.Height), 5);
             if (e.ScrollY + scrollView.Height + 10 > HeightChunkList[0])
             {
@@ -425,10 +423,10 @@ namespace TarotCard.Views.Screens
         {
             HeightChunkList = new List<int>();
 
-            int mini = Convert.ToInt32(Math.Round(Convert.ToDecimal(x / n)));
+            int chunk = x / n;
             for (int i = 0; i < n; i++)
             {
-                HeightChunkList.Add(mini);
+                HeightChunkList.Add(chunk);
             }
         }
 

@@ -377,7 +377,7 @@ namespace TarotCard.Views.Screens
 
             var sl = (StackLayout)sender;
             int id = Convert.ToInt32(sl.AutomationId);
-            CountryLbl.Text = sl.ClassId.ToString();
+            CountryLbl.Text = sl.ClassId;
             CityList = CountryManager.GetCityList(id);
             StackList.IsVisible = false;
             CountryListView.ItemsSource = null;
