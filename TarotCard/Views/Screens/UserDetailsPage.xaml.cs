@@ -355,13 +355,13 @@ namespace TarotCard.Views.Screens
         {
             CityList.Clear();
             StackList.IsVisible = true;
-            var SList = CountryManager.GetCountryList(e.NewTextValue);
+            var countries = CountryManager.GetCountryList(e.NewTextValue);
             if (string.IsNullOrWhiteSpace(e.NewTextValue))
             {
                 StackList.IsVisible = false;
                 return;
             }
-            if (SList.Count == 0)
+            if (countries.Count == 0)
             {
                 StackList.IsVisible = false;
                 return;
@@ -387,12 +387,12 @@ namespace TarotCard.Views.Screens
         {
             StackCityList.IsVisible = true;
 
-            var CList = CityList.Where(s => s.name.ToLower().StartsWith(e.NewTextValue.ToLower())).ToList();
+            var cities = CityList.Where(s => s.name.ToLower().StartsWith(e.NewTextValue.ToLower())).ToList();
             if (string.IsNullOrWhiteSpace(e.NewTextValue))
             {
                 StackCityList.IsVisible = false;
             }
-            else if (CList.Count == 0)
+            else if (cities.Count == 0)
             {
                 StackCityList.IsVisible = false;
             }
